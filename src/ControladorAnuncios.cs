@@ -132,7 +132,7 @@ public class ControladorAnuncios : MonoBehaviour {
 
 		//cancion
 		
-		if(Application.loadedLevelName =="Cancion1"){
+		if(Application.loadedLevelName =="cancion1"){
 			
 			
 			
@@ -143,7 +143,7 @@ public class ControladorAnuncios : MonoBehaviour {
 			
 		}
 		
-		if(Application.loadedLevelName =="Cancion2"){
+		if(Application.loadedLevelName =="cancion2"){
 			
 			
 			
@@ -154,7 +154,7 @@ public class ControladorAnuncios : MonoBehaviour {
 			
 		}
 
-		if(Application.loadedLevelName =="Cancion3"){
+		if(Application.loadedLevelName =="cancion3"){
 			
 			
 			
@@ -165,7 +165,7 @@ public class ControladorAnuncios : MonoBehaviour {
 			
 		}
 
-		if(Application.loadedLevelName =="Cancion4"){
+		if(Application.loadedLevelName =="cancion4"){
 			
 			
 			
@@ -176,7 +176,7 @@ public class ControladorAnuncios : MonoBehaviour {
 			
 		}
 		
-		if(Application.loadedLevelName =="Cancion5"){
+		if(Application.loadedLevelName =="cancion5"){
 			
 			
 			
