@@ -42,7 +42,7 @@ namespace UnityEngine
             objects.Clear(); invokes.Clear(); routines.Clear(); doomed.Clear(); later.Clear();
             touching.Clear(); loads.Clear(); Lines.Clear();
             pendingScene = null; Errors = 0; FrameCount = 0; HasQuit = false;
-            Time.Reset(); Input.Clear(); PlayerPrefs.Forget();
+            Time.Reset(); Input.Clear(); Random.Reset(); PlayerPrefs.Forget();
             LoadNow(firstScene);
         }
 

@@ -98,7 +98,9 @@ namespace UnityEngine
 
     public static class Random
     {
-        static readonly System.Random source = new System.Random();
+        // Seeded at boot, so the same input replays the same game.
+        static System.Random source = new System.Random(1);
+        internal static void Reset() { source = new System.Random(1); }
         public static int Range(int min, int max) { return source.Next(min, max); }
     }
 
