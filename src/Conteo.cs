@@ -57,6 +57,8 @@ public class Conteo : MonoBehaviour {
 		PlayerPref.Tipo_Acierto [2] = 0;
 		PlayerPref.Tipo_Acierto [3] = 0;
 		PlayerPref.Tipo_Acierto [4] = 0;
+		PlayerPref.notas_acertadas = 0;
+		PlayerPref.notascompletas = 0;
 
 		// Countdown chain: C3 after 1 s, then C2, C1 and Cdesactivados each 1 s apart, so music
 		// starts about 4 s after Start.

@@ -178,4 +178,15 @@ public class RuleTests : GameTest
         Assert.False(Shown("PanelGift"));
         Assert.Equal(0, PlayerPref.Intentos);
     }
+
+    [Fact]
+    public void StarsCountOnlyTheNotesOfTheSongJustPlayed()
+    {
+        StartSong();
+        Do("wait 9", "wait 0.1", "tap Retry", "wait 6");
+        Assert.True(Player.Tap("Continue"));
+        HitChart();
+        Do("wait 15.2");
+        Assert.Equal(3, Part<Manager_datos_Win>("Results").t_estrellas);
+    }
 }
