@@ -203,7 +203,7 @@ namespace UnityEngine
             }
         }
 
-        internal static void StopRoutines(GameObject go) { routines.RemoveAll(c => !c.owner.gameObject.activeInHierarchy); }
+        internal static void StopRoutines() { routines.RemoveAll(c => !c.owner.gameObject.activeInHierarchy); }
 
         internal static void Destroy(Object target, float seconds)
         {

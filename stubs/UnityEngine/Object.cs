@@ -68,7 +68,7 @@ namespace UnityEngine
             bool was = activeInHierarchy;
             active = value;
             if (!was && activeInHierarchy) Engine.Awaken(this);
-            if (was && !activeInHierarchy) Engine.StopRoutines(this);
+            if (was && !activeInHierarchy) Engine.StopRoutines();
         }
 
         public T GetComponent<T>() { return components.Where(c => !c.destroyed).OfType<T>().FirstOrDefault(); }
