@@ -182,6 +182,7 @@ public static class Scenes
             string song = "cancion" + n;
             Press("Cancion" + n, canciones, () => sel.Seleccion(song));
         }
+        // Colorcancion also recolours songs 6 and 7, which have no place on this list.
         var hidden = Go("MoreSongs", canciones, false);
         sel.SeleccionCancion6 = Picture("Cancion6", hidden, Color.white);
         sel.SeleccionCancion7 = Picture("Cancion7", hidden, Color.white);
