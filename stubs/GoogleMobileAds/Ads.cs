@@ -33,12 +33,14 @@ namespace GoogleMobileAds.Api
         bool loaded, wanted, destroyed;
         public BannerView(string adUnitId, AdSize size, AdPosition position) { this.position = position; }
 
+        bool OnScreen { get { return wanted && loaded && !destroyed; } }
+
         public void LoadAd(AdRequest request)
         {
-            Engine.Later(() => { loaded = !AdNetwork.NoFill; if (wanted && loaded && !destroyed) AdNetwork.Print("banner shown at " + position); });
+            Engine.Later(() => { loaded = !AdNetwork.NoFill; if (OnScreen) AdNetwork.Print("banner shown at " + position); });
         }
-        public void Show() { wanted = true; if (loaded && !destroyed) AdNetwork.Print("banner shown at " + position); }
-        public void Hide() { if (wanted && loaded && !destroyed) AdNetwork.Print("banner hidden at " + position); wanted = false; }
+        public void Show() { wanted = true; if (OnScreen) AdNetwork.Print("banner shown at " + position); }
+        public void Hide() { if (OnScreen) AdNetwork.Print("banner hidden at " + position); wanted = false; }
         public void Destroy() { if (!destroyed) AdNetwork.Print("banner removed at " + position); destroyed = true; }
     }
 

@@ -120,15 +120,16 @@ namespace UnityEngine
             foreach (var child in go.transform.children.ToList()) Awaken(child.gameObject);
         }
 
+        static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
+
+        // Looked up once per script type, since Update and the trigger messages are sent every frame.
         static MethodInfo Method(Type type, string name, int arguments)
         {
-            for (var t = type; t != null && t != typeof(MonoBehaviour); t = t.BaseType)
-            {
-                var m = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
+            if (methods.TryGetValue((type, name, arguments), out var found)) return found;
+            for (var t = type; found == null && t != null && t != typeof(MonoBehaviour); t = t.BaseType)
+                found = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
                     .FirstOrDefault(x => x.Name == name && x.GetParameters().Length == arguments);
-                if (m != null) return m;
-            }
-            return null;
+            return methods[(type, name, arguments)] = found;
         }
 
         static bool Call(MonoBehaviour target, string name, object[] args)
@@ -172,8 +173,7 @@ namespace UnityEngine
                 if (next < 0) return;
                 var (owner, method, _) = invokes[next];
                 invokes.RemoveAt(next);
-                if (!owner.destroyed && Method(owner.GetType(), method, 0) != null) Call(owner, method, null);
-                else if (!owner.destroyed) Error("Trying to Invoke method: " + owner.GetType().Name + "." + method + " couldn't be called.");
+                if (!owner.destroyed && !Call(owner, method, null)) Error("Trying to Invoke method: " + owner.GetType().Name + "." + method + " couldn't be called.");
             }
         }
 
