@@ -214,17 +214,16 @@ public class Manager_datos_Win : MonoBehaviour {
 						}
 					}
 
-					// For three stars, the inner check on column 1 decides between +3, when stars
-					// two and three are both new, and +1, when only the third is. All three
-					// columns end at 1 either way.
+					// For three stars, the inner check on column 1 picks the first branch, which
+					// adds the stars the row did not hold yet (3 for 0,0,0, 2 for 1,0,0), or the
+					// else path, which adds 1 when only the third is new. All three columns end
+					// at 1 either way.
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_bateria[0,2] == 0){
-						// Example: a row reading 1,1,0 that earns 3 stars takes the else path and
-						// adds 1. A row reading 0,0,0 adds 3.
 						if (PlayerPref.Estrellas_Canciones_bateria[0,1] == 0) {
+							PlayerPref.C_Estrellas_Bateria += 3 - PlayerPref.Estrellas_Canciones_bateria[0,0] - PlayerPref.Estrellas_Canciones_bateria[0,1];
 							PlayerPref.Estrellas_Canciones_bateria[0,0] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[0,1] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[0,2] = 1;
-							PlayerPref.C_Estrellas_Bateria += 3;
 						}
 
 						else{
@@ -261,10 +260,10 @@ public class Manager_datos_Win : MonoBehaviour {
 
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_bateria[1,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_bateria[1,1] == 0){
+							PlayerPref.C_Estrellas_Bateria += 3 - PlayerPref.Estrellas_Canciones_bateria[1,0] - PlayerPref.Estrellas_Canciones_bateria[1,1];
 							PlayerPref.Estrellas_Canciones_bateria[1,0] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[1,1] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[1,2] = 1;
-							PlayerPref.C_Estrellas_Bateria += 3;
 
 						}
 						else{PlayerPref.C_Estrellas_Bateria += 1;
@@ -297,10 +296,10 @@ public class Manager_datos_Win : MonoBehaviour {
 
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_bateria[2,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_bateria[2,1] == 0){
+							PlayerPref.C_Estrellas_Bateria += 3 - PlayerPref.Estrellas_Canciones_bateria[2,0] - PlayerPref.Estrellas_Canciones_bateria[2,1];
 							PlayerPref.Estrellas_Canciones_bateria[2,0] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[2,1] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[2,2] = 1;
-							PlayerPref.C_Estrellas_Bateria += 3;
 
 						}
 						else{PlayerPref.Estrellas_Canciones_bateria[2,0] = 1;
@@ -338,10 +337,10 @@ public class Manager_datos_Win : MonoBehaviour {
 
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_bateria[3,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_bateria[3,1] == 0){
+							PlayerPref.C_Estrellas_Bateria += 3 - PlayerPref.Estrellas_Canciones_bateria[3,0] - PlayerPref.Estrellas_Canciones_bateria[3,1];
 							PlayerPref.Estrellas_Canciones_bateria[3,0] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[3,1] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[3,2] = 1;
-							PlayerPref.C_Estrellas_Bateria += 3;
 
 						}
 						else{PlayerPref.Estrellas_Canciones_bateria[3,0] = 1;
@@ -375,10 +374,10 @@ public class Manager_datos_Win : MonoBehaviour {
 
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_bateria[4,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_bateria[4,1] == 0){
+							PlayerPref.C_Estrellas_Bateria += 3 - PlayerPref.Estrellas_Canciones_bateria[4,0] - PlayerPref.Estrellas_Canciones_bateria[4,1];
 							PlayerPref.Estrellas_Canciones_bateria[4,0] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[4,1] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[4,2] = 1;
-							PlayerPref.C_Estrellas_Bateria += 3;
 
 						}
 						else{PlayerPref.Estrellas_Canciones_bateria[4,0] = 1;
@@ -411,10 +410,10 @@ public class Manager_datos_Win : MonoBehaviour {
 
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_bateria[5,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_bateria[5,1] == 0){
+							PlayerPref.C_Estrellas_Bateria += 3 - PlayerPref.Estrellas_Canciones_bateria[5,0] - PlayerPref.Estrellas_Canciones_bateria[5,1];
 							PlayerPref.Estrellas_Canciones_bateria[5,0] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[5,1] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[5,2] = 1;
-							PlayerPref.C_Estrellas_Bateria += 3;
 
 						}
 						else{PlayerPref.Estrellas_Canciones_bateria[5,0] = 1;
@@ -451,10 +450,10 @@ public class Manager_datos_Win : MonoBehaviour {
 
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_bateria[6,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_bateria[6,1] == 0){
+							PlayerPref.C_Estrellas_Bateria += 3 - PlayerPref.Estrellas_Canciones_bateria[6,0] - PlayerPref.Estrellas_Canciones_bateria[6,1];
 							PlayerPref.Estrellas_Canciones_bateria[6,0] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[6,1] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[6,2] = 1;
-							PlayerPref.C_Estrellas_Bateria += 3;
 
 						}
 						else{PlayerPref.Estrellas_Canciones_bateria[6,0] = 1;
@@ -488,10 +487,10 @@ public class Manager_datos_Win : MonoBehaviour {
 
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_bateria[7,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_bateria[7,1] == 0){
+							PlayerPref.C_Estrellas_Bateria += 3 - PlayerPref.Estrellas_Canciones_bateria[7,0] - PlayerPref.Estrellas_Canciones_bateria[7,1];
 							PlayerPref.Estrellas_Canciones_bateria[7,0] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[7,1] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[7,2] = 1;
-							PlayerPref.C_Estrellas_Bateria += 3;
 
 						}
 						else{PlayerPref.Estrellas_Canciones_bateria[7,0] = 1;
@@ -524,10 +523,10 @@ public class Manager_datos_Win : MonoBehaviour {
 
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_bateria[8,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_bateria[8,1] == 0){
+							PlayerPref.C_Estrellas_Bateria += 3 - PlayerPref.Estrellas_Canciones_bateria[8,0] - PlayerPref.Estrellas_Canciones_bateria[8,1];
 							PlayerPref.Estrellas_Canciones_bateria[8,0] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[8,1] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[8,2] = 1;
-							PlayerPref.C_Estrellas_Bateria += 3;
 
 						}
 						else{PlayerPref.Estrellas_Canciones_bateria[8,0] = 1;
@@ -565,10 +564,10 @@ public class Manager_datos_Win : MonoBehaviour {
 
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_bateria[9,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_bateria[9,1] == 0){
+							PlayerPref.C_Estrellas_Bateria += 3 - PlayerPref.Estrellas_Canciones_bateria[9,0] - PlayerPref.Estrellas_Canciones_bateria[9,1];
 							PlayerPref.Estrellas_Canciones_bateria[9,0] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[9,1] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[9,2] = 1;
-							PlayerPref.C_Estrellas_Bateria += 3;
 
 						}
 						else{PlayerPref.Estrellas_Canciones_bateria[9,0] = 1;
@@ -602,10 +601,10 @@ public class Manager_datos_Win : MonoBehaviour {
 
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_bateria[10,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_bateria[10,1] == 0){
+							PlayerPref.C_Estrellas_Bateria += 3 - PlayerPref.Estrellas_Canciones_bateria[10,0] - PlayerPref.Estrellas_Canciones_bateria[10,1];
 							PlayerPref.Estrellas_Canciones_bateria[10,0] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[10,1] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[10,2] = 1;
-							PlayerPref.C_Estrellas_Bateria += 3;
 
 						}
 						else{PlayerPref.Estrellas_Canciones_bateria[10,0] = 1;
@@ -638,10 +637,10 @@ public class Manager_datos_Win : MonoBehaviour {
 
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_bateria[11,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_bateria[11,1] == 0){
+							PlayerPref.C_Estrellas_Bateria += 3 - PlayerPref.Estrellas_Canciones_bateria[11,0] - PlayerPref.Estrellas_Canciones_bateria[11,1];
 							PlayerPref.Estrellas_Canciones_bateria[11,0] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[11,1] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[11,2] = 1;
-							PlayerPref.C_Estrellas_Bateria += 3;
 
 						}
 						else{PlayerPref.Estrellas_Canciones_bateria[11,0] = 1;
@@ -679,10 +678,10 @@ public class Manager_datos_Win : MonoBehaviour {
 
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_bateria[12,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_bateria[12,1] == 0){
+							PlayerPref.C_Estrellas_Bateria += 3 - PlayerPref.Estrellas_Canciones_bateria[12,0] - PlayerPref.Estrellas_Canciones_bateria[12,1];
 							PlayerPref.Estrellas_Canciones_bateria[12,0] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[12,1] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[12,2] = 1;
-							PlayerPref.C_Estrellas_Bateria += 3;
 
 						}
 						else{PlayerPref.Estrellas_Canciones_bateria[12,0] = 1;
@@ -716,10 +715,10 @@ public class Manager_datos_Win : MonoBehaviour {
 
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_bateria[13,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_bateria[13,1] == 0){
+							PlayerPref.C_Estrellas_Bateria += 3 - PlayerPref.Estrellas_Canciones_bateria[13,0] - PlayerPref.Estrellas_Canciones_bateria[13,1];
 							PlayerPref.Estrellas_Canciones_bateria[13,0] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[13,1] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[13,2] = 1;
-							PlayerPref.C_Estrellas_Bateria += 3;
 
 						}
 						else{PlayerPref.Estrellas_Canciones_bateria[13,0] = 1;
@@ -752,10 +751,10 @@ public class Manager_datos_Win : MonoBehaviour {
 
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_bateria[14,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_bateria[14,1] == 0){
+							PlayerPref.C_Estrellas_Bateria += 3 - PlayerPref.Estrellas_Canciones_bateria[14,0] - PlayerPref.Estrellas_Canciones_bateria[14,1];
 							PlayerPref.Estrellas_Canciones_bateria[14,0] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[14,1] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[14,2] = 1;
-							PlayerPref.C_Estrellas_Bateria += 3;
 
 						}
 						else{PlayerPref.Estrellas_Canciones_bateria[14,0] = 1;
@@ -795,10 +794,10 @@ public class Manager_datos_Win : MonoBehaviour {
 
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_bateria[15,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_bateria[15,1] == 0){
+							PlayerPref.C_Estrellas_Bateria += 3 - PlayerPref.Estrellas_Canciones_bateria[15,0] - PlayerPref.Estrellas_Canciones_bateria[15,1];
 							PlayerPref.Estrellas_Canciones_bateria[15,0] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[15,1] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[15,2] = 1;
-							PlayerPref.C_Estrellas_Bateria += 3;
 
 						}
 						else{PlayerPref.Estrellas_Canciones_bateria[15,0] = 1;
@@ -834,10 +833,10 @@ public class Manager_datos_Win : MonoBehaviour {
 					// 2.
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_bateria[16,0] == 0){
 						if(PlayerPref.Estrellas_Canciones_bateria[16,1] == 0){
+							PlayerPref.C_Estrellas_Bateria += 3 - PlayerPref.Estrellas_Canciones_bateria[16,0] - PlayerPref.Estrellas_Canciones_bateria[16,1];
 							PlayerPref.Estrellas_Canciones_bateria[16,0] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[16,1] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[16,2] = 1;
-							PlayerPref.C_Estrellas_Bateria += 3;
 
 						}
 						else{PlayerPref.Estrellas_Canciones_bateria[16,0] = 1;
@@ -870,10 +869,10 @@ public class Manager_datos_Win : MonoBehaviour {
 
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_bateria[17,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_bateria[17,1] == 0){
+							PlayerPref.C_Estrellas_Bateria += 3 - PlayerPref.Estrellas_Canciones_bateria[17,0] - PlayerPref.Estrellas_Canciones_bateria[17,1];
 							PlayerPref.Estrellas_Canciones_bateria[17,0] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[17,1] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[17,2] = 1;
-							PlayerPref.C_Estrellas_Bateria += 3;
 
 						}
 						else{PlayerPref.Estrellas_Canciones_bateria[17,0] = 1;
@@ -912,10 +911,10 @@ public class Manager_datos_Win : MonoBehaviour {
 
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_bateria[18,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_bateria[18,1] == 0){
+							PlayerPref.C_Estrellas_Bateria += 3 - PlayerPref.Estrellas_Canciones_bateria[18,0] - PlayerPref.Estrellas_Canciones_bateria[18,1];
 							PlayerPref.Estrellas_Canciones_bateria[18,0] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[18,1] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[18,2] = 1;
-							PlayerPref.C_Estrellas_Bateria += 3;
 
 						}
 						else{PlayerPref.Estrellas_Canciones_bateria[18,0] = 1;
@@ -949,10 +948,10 @@ public class Manager_datos_Win : MonoBehaviour {
 
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_bateria[19,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_bateria[19,1] == 0){
+							PlayerPref.C_Estrellas_Bateria += 3 - PlayerPref.Estrellas_Canciones_bateria[19,0] - PlayerPref.Estrellas_Canciones_bateria[19,1];
 							PlayerPref.Estrellas_Canciones_bateria[19,0] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[19,1] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[19,2] = 1;
-							PlayerPref.C_Estrellas_Bateria += 3;
 
 						}
 						else{PlayerPref.Estrellas_Canciones_bateria[19,0] = 1;
@@ -986,10 +985,10 @@ public class Manager_datos_Win : MonoBehaviour {
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_bateria[20,2] == 0){
 						// Here the +3 or +1 choice is made on column 0 instead of column 1.
 						if(PlayerPref.Estrellas_Canciones_bateria[20,0] == 0){
+							PlayerPref.C_Estrellas_Bateria += 3 - PlayerPref.Estrellas_Canciones_bateria[20,0] - PlayerPref.Estrellas_Canciones_bateria[20,1];
 							PlayerPref.Estrellas_Canciones_bateria[20,0] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[20,1] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[20,2] = 1;
-							PlayerPref.C_Estrellas_Bateria += 3;
 
 						}
 						else{PlayerPref.Estrellas_Canciones_bateria[20,0] = 1;
@@ -1027,10 +1026,10 @@ public class Manager_datos_Win : MonoBehaviour {
 
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_bateria[21,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_bateria[21,1] == 0){
+							PlayerPref.C_Estrellas_Bateria += 3 - PlayerPref.Estrellas_Canciones_bateria[21,0] - PlayerPref.Estrellas_Canciones_bateria[21,1];
 							PlayerPref.Estrellas_Canciones_bateria[21,0] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[21,1] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[21,2] = 1;
-							PlayerPref.C_Estrellas_Bateria += 3;
 
 						}
 						else{PlayerPref.Estrellas_Canciones_bateria[21,0] = 1;
@@ -1064,10 +1063,10 @@ public class Manager_datos_Win : MonoBehaviour {
 
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_bateria[22,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_bateria[22,1] == 0){
+							PlayerPref.C_Estrellas_Bateria += 3 - PlayerPref.Estrellas_Canciones_bateria[22,0] - PlayerPref.Estrellas_Canciones_bateria[22,1];
 							PlayerPref.Estrellas_Canciones_bateria[22,0] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[22,1] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[22,2] = 1;
-							PlayerPref.C_Estrellas_Bateria += 3;
 
 						}
 						else{PlayerPref.Estrellas_Canciones_bateria[22,0] = 1;
@@ -1100,10 +1099,10 @@ public class Manager_datos_Win : MonoBehaviour {
 
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_bateria[23,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_bateria[23,1] == 0){
+							PlayerPref.C_Estrellas_Bateria += 3 - PlayerPref.Estrellas_Canciones_bateria[23,0] - PlayerPref.Estrellas_Canciones_bateria[23,1];
 							PlayerPref.Estrellas_Canciones_bateria[23,0] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[23,1] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[23,2] = 1;
-							PlayerPref.C_Estrellas_Bateria += 3;
 
 						}
 						else{PlayerPref.Estrellas_Canciones_bateria[23,0] = 1;
@@ -1142,10 +1141,10 @@ public class Manager_datos_Win : MonoBehaviour {
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_bateria[24,2] == 0){
 						// Here the +3 or +1 choice is made on column 0 instead of column 1.
 						if(PlayerPref.Estrellas_Canciones_bateria[24,0] == 0){
+							PlayerPref.C_Estrellas_Bateria += 3 - PlayerPref.Estrellas_Canciones_bateria[24,0] - PlayerPref.Estrellas_Canciones_bateria[24,1];
 							PlayerPref.Estrellas_Canciones_bateria[24,0] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[24,1] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[24,2] = 1;
-							PlayerPref.C_Estrellas_Bateria += 3;
 
 						}
 						else{PlayerPref.Estrellas_Canciones_bateria[24,0] = 1;
@@ -1179,10 +1178,10 @@ public class Manager_datos_Win : MonoBehaviour {
 
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_bateria[25,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_bateria[25,1] == 0){
+							PlayerPref.C_Estrellas_Bateria += 3 - PlayerPref.Estrellas_Canciones_bateria[25,0] - PlayerPref.Estrellas_Canciones_bateria[25,1];
 							PlayerPref.Estrellas_Canciones_bateria[25,0] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[25,1] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[25,2] = 1;
-							PlayerPref.C_Estrellas_Bateria += 3;
 
 						}
 						else{PlayerPref.Estrellas_Canciones_bateria[25,0] = 1;
@@ -1215,10 +1214,10 @@ public class Manager_datos_Win : MonoBehaviour {
 
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_bateria[26,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_bateria[26,1] == 0){
+							PlayerPref.C_Estrellas_Bateria += 3 - PlayerPref.Estrellas_Canciones_bateria[26,0] - PlayerPref.Estrellas_Canciones_bateria[26,1];
 							PlayerPref.Estrellas_Canciones_bateria[26,0] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[26,1] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[26,2] = 1;
-							PlayerPref.C_Estrellas_Bateria += 3;
 
 						}
 						else{PlayerPref.Estrellas_Canciones_bateria[26,0] = 1;
@@ -1256,10 +1255,10 @@ public class Manager_datos_Win : MonoBehaviour {
 
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_bateria[27,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_bateria[27,1] == 0){
+							PlayerPref.C_Estrellas_Bateria += 3 - PlayerPref.Estrellas_Canciones_bateria[27,0] - PlayerPref.Estrellas_Canciones_bateria[27,1];
 							PlayerPref.Estrellas_Canciones_bateria[27,0] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[27,1] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[27,2] = 1;
-							PlayerPref.C_Estrellas_Bateria += 3;
 
 						}
 						else{PlayerPref.Estrellas_Canciones_bateria[27,0] = 1;
@@ -1293,10 +1292,10 @@ public class Manager_datos_Win : MonoBehaviour {
 
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_bateria[28,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_bateria[28,1] == 0){
+							PlayerPref.C_Estrellas_Bateria += 3 - PlayerPref.Estrellas_Canciones_bateria[28,0] - PlayerPref.Estrellas_Canciones_bateria[28,1];
 							PlayerPref.Estrellas_Canciones_bateria[28,0] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[28,1] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[28,2] = 1;
-							PlayerPref.C_Estrellas_Bateria += 3;
 
 						}
 						else{PlayerPref.Estrellas_Canciones_bateria[28,0] = 1;
@@ -1330,10 +1329,10 @@ public class Manager_datos_Win : MonoBehaviour {
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_bateria[29,2] == 0){
 						// Here the +3 or +1 choice is made on column 0 instead of column 1.
 						if(PlayerPref.Estrellas_Canciones_bateria[29,0] == 0){
+							PlayerPref.C_Estrellas_Bateria += 3 - PlayerPref.Estrellas_Canciones_bateria[29,0] - PlayerPref.Estrellas_Canciones_bateria[29,1];
 							PlayerPref.Estrellas_Canciones_bateria[29,0] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[29,1] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[29,2] = 1;
-							PlayerPref.C_Estrellas_Bateria += 3;
 
 						}
 						else{PlayerPref.Estrellas_Canciones_bateria[29,0] = 1;
@@ -1384,10 +1383,10 @@ public class Manager_datos_Win : MonoBehaviour {
 					}
 					else if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_guitarra[0,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_guitarra[0,1] == 0){
+							PlayerPref.C_Estrellas_Guitarra += 3 - PlayerPref.Estrellas_Canciones_guitarra[0,0] - PlayerPref.Estrellas_Canciones_guitarra[0,1];
 							PlayerPref.Estrellas_Canciones_guitarra[0,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[0,1] = 1;
-							PlayerPref.Estrellas_Canciones_guitarra[0,2] = 1;
-							PlayerPref.C_Estrellas_Guitarra += 3;}
+							PlayerPref.Estrellas_Canciones_guitarra[0,2] = 1;}
 						else{
 							PlayerPref.Estrellas_Canciones_guitarra[0,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[0,1] = 1;
@@ -1423,10 +1422,10 @@ public class Manager_datos_Win : MonoBehaviour {
 					}
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_guitarra[1,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_guitarra[1,1] == 0){
+							PlayerPref.C_Estrellas_Guitarra += 3 - PlayerPref.Estrellas_Canciones_guitarra[1,0] - PlayerPref.Estrellas_Canciones_guitarra[1,1];
 							PlayerPref.Estrellas_Canciones_guitarra[1,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[1,1] = 1;
-							PlayerPref.Estrellas_Canciones_guitarra[1,2] = 1;
-							PlayerPref.C_Estrellas_Guitarra += 3;}
+							PlayerPref.Estrellas_Canciones_guitarra[1,2] = 1;}
 						else{
 							PlayerPref.Estrellas_Canciones_guitarra[1,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[1,1] = 1;
@@ -1458,10 +1457,10 @@ public class Manager_datos_Win : MonoBehaviour {
 					}
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_guitarra[2,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_guitarra[2,1] == 0){
+							PlayerPref.C_Estrellas_Guitarra += 3 - PlayerPref.Estrellas_Canciones_guitarra[2,0] - PlayerPref.Estrellas_Canciones_guitarra[2,1];
 							PlayerPref.Estrellas_Canciones_guitarra[2,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[2,1] = 1;
-							PlayerPref.Estrellas_Canciones_guitarra[2,2] = 1;
-							PlayerPref.C_Estrellas_Guitarra += 3;}
+							PlayerPref.Estrellas_Canciones_guitarra[2,2] = 1;}
 						else{
 							PlayerPref.Estrellas_Canciones_guitarra[2,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[2,1] = 1;
@@ -1496,10 +1495,10 @@ public class Manager_datos_Win : MonoBehaviour {
 					}
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_guitarra[3,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_guitarra[3,1] == 0){
+							PlayerPref.C_Estrellas_Guitarra += 3 - PlayerPref.Estrellas_Canciones_guitarra[3,0] - PlayerPref.Estrellas_Canciones_guitarra[3,1];
 							PlayerPref.Estrellas_Canciones_guitarra[3,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[3,1] = 1;
-							PlayerPref.Estrellas_Canciones_guitarra[3,2] = 1;
-							PlayerPref.C_Estrellas_Guitarra += 3;}
+							PlayerPref.Estrellas_Canciones_guitarra[3,2] = 1;}
 						else{
 							PlayerPref.Estrellas_Canciones_guitarra[3,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[3,1] = 1;
@@ -1529,10 +1528,10 @@ public class Manager_datos_Win : MonoBehaviour {
 					}
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_guitarra[4,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_guitarra[4,1] == 0){
+							PlayerPref.C_Estrellas_Guitarra += 3 - PlayerPref.Estrellas_Canciones_guitarra[4,0] - PlayerPref.Estrellas_Canciones_guitarra[4,1];
 							PlayerPref.Estrellas_Canciones_guitarra[4,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[4,1] = 1;
-							PlayerPref.Estrellas_Canciones_guitarra[4,2] = 1;
-							PlayerPref.C_Estrellas_Guitarra += 3;}
+							PlayerPref.Estrellas_Canciones_guitarra[4,2] = 1;}
 						else{
 							PlayerPref.Estrellas_Canciones_guitarra[4,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[4,1] = 1;
@@ -1560,10 +1559,10 @@ public class Manager_datos_Win : MonoBehaviour {
 						}
 					}
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_guitarra[5,2] == 0){
-						if(PlayerPref.Estrellas_Canciones_guitarra[5,1] == 0){PlayerPref.Estrellas_Canciones_guitarra[5,0] = 1;
+						if(PlayerPref.Estrellas_Canciones_guitarra[5,1] == 0){PlayerPref.C_Estrellas_Guitarra += 3 - PlayerPref.Estrellas_Canciones_guitarra[5,0] - PlayerPref.Estrellas_Canciones_guitarra[5,1];
+							PlayerPref.Estrellas_Canciones_guitarra[5,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[5,1] = 1;
-							PlayerPref.Estrellas_Canciones_guitarra[5,2] = 1;
-							PlayerPref.C_Estrellas_Guitarra += 3;}
+							PlayerPref.Estrellas_Canciones_guitarra[5,2] = 1;}
 						else{
 							PlayerPref.Estrellas_Canciones_guitarra[5,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[5,1] = 1;
@@ -1597,10 +1596,10 @@ public class Manager_datos_Win : MonoBehaviour {
 					}
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_guitarra[6,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_guitarra[6,1] == 0){
+							PlayerPref.C_Estrellas_Guitarra += 3 - PlayerPref.Estrellas_Canciones_guitarra[6,0] - PlayerPref.Estrellas_Canciones_guitarra[6,1];
 							PlayerPref.Estrellas_Canciones_guitarra[6,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[6,1] = 1;
-							PlayerPref.Estrellas_Canciones_guitarra[6,2] = 1;
-							PlayerPref.C_Estrellas_Guitarra += 3;}
+							PlayerPref.Estrellas_Canciones_guitarra[6,2] = 1;}
 						else{
 							PlayerPref.Estrellas_Canciones_guitarra[6,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[6,1] = 1;
@@ -1631,10 +1630,10 @@ public class Manager_datos_Win : MonoBehaviour {
 					}
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_guitarra[7,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_guitarra[7,1] == 0){
+							PlayerPref.C_Estrellas_Guitarra += 3 - PlayerPref.Estrellas_Canciones_guitarra[7,0] - PlayerPref.Estrellas_Canciones_guitarra[7,1];
 							PlayerPref.Estrellas_Canciones_guitarra[7,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[7,1] = 1;
-							PlayerPref.Estrellas_Canciones_guitarra[7,2] = 1;
-							PlayerPref.C_Estrellas_Guitarra += 3;}
+							PlayerPref.Estrellas_Canciones_guitarra[7,2] = 1;}
 						else{
 							PlayerPref.Estrellas_Canciones_guitarra[7,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[7,1] = 1;
@@ -1664,10 +1663,10 @@ public class Manager_datos_Win : MonoBehaviour {
 					}
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_guitarra[8,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_guitarra[8,1] == 0){
+							PlayerPref.C_Estrellas_Guitarra += 3 - PlayerPref.Estrellas_Canciones_guitarra[8,0] - PlayerPref.Estrellas_Canciones_guitarra[8,1];
 							PlayerPref.Estrellas_Canciones_guitarra[8,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[8,1] = 1;
-							PlayerPref.Estrellas_Canciones_guitarra[8,2] = 1;
-							PlayerPref.C_Estrellas_Guitarra += 3;}
+							PlayerPref.Estrellas_Canciones_guitarra[8,2] = 1;}
 						else{
 							PlayerPref.Estrellas_Canciones_guitarra[8,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[8,1] = 1;
@@ -1701,10 +1700,10 @@ public class Manager_datos_Win : MonoBehaviour {
 					}
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_guitarra[9,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_guitarra[9,1] == 0){
+							PlayerPref.C_Estrellas_Guitarra += 3 - PlayerPref.Estrellas_Canciones_guitarra[9,0] - PlayerPref.Estrellas_Canciones_guitarra[9,1];
 							PlayerPref.Estrellas_Canciones_guitarra[9,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[9,1] = 1;
-							PlayerPref.Estrellas_Canciones_guitarra[9,2] = 1;
-							PlayerPref.C_Estrellas_Guitarra += 3;}
+							PlayerPref.Estrellas_Canciones_guitarra[9,2] = 1;}
 						else{
 							PlayerPref.Estrellas_Canciones_guitarra[9,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[9,1] = 1;
@@ -1736,10 +1735,10 @@ public class Manager_datos_Win : MonoBehaviour {
 					}
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_guitarra[10,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_guitarra[10,1] == 0){
+							PlayerPref.C_Estrellas_Guitarra += 3 - PlayerPref.Estrellas_Canciones_guitarra[10,0] - PlayerPref.Estrellas_Canciones_guitarra[10,1];
 							PlayerPref.Estrellas_Canciones_guitarra[10,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[10,1] = 1;
-							PlayerPref.Estrellas_Canciones_guitarra[10,2] = 1;
-							PlayerPref.C_Estrellas_Guitarra += 3;}
+							PlayerPref.Estrellas_Canciones_guitarra[10,2] = 1;}
 						else{
 							PlayerPref.Estrellas_Canciones_guitarra[10,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[10,1] = 1;
@@ -1768,10 +1767,10 @@ public class Manager_datos_Win : MonoBehaviour {
 					}
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_guitarra[11,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_guitarra[11,1] == 0){
+							PlayerPref.C_Estrellas_Guitarra += 3 - PlayerPref.Estrellas_Canciones_guitarra[11,0] - PlayerPref.Estrellas_Canciones_guitarra[11,1];
 							PlayerPref.Estrellas_Canciones_guitarra[11,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[11,1] = 1;
-							PlayerPref.Estrellas_Canciones_guitarra[11,2] = 1;
-							PlayerPref.C_Estrellas_Guitarra += 3;}
+							PlayerPref.Estrellas_Canciones_guitarra[11,2] = 1;}
 						else{
 							PlayerPref.Estrellas_Canciones_guitarra[11,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[11,1] = 1;
@@ -1805,10 +1804,10 @@ public class Manager_datos_Win : MonoBehaviour {
 					}
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_guitarra[12,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_guitarra[12,1] == 0){
+							PlayerPref.C_Estrellas_Guitarra += 3 - PlayerPref.Estrellas_Canciones_guitarra[12,0] - PlayerPref.Estrellas_Canciones_guitarra[12,1];
 							PlayerPref.Estrellas_Canciones_guitarra[12,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[12,1] = 1;
-							PlayerPref.Estrellas_Canciones_guitarra[12,2] = 1;
-							PlayerPref.C_Estrellas_Guitarra += 3;}
+							PlayerPref.Estrellas_Canciones_guitarra[12,2] = 1;}
 						else{
 							PlayerPref.Estrellas_Canciones_guitarra[12,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[12,1] = 1;
@@ -1838,10 +1837,10 @@ public class Manager_datos_Win : MonoBehaviour {
 					}
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_guitarra[13,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_guitarra[13,1] == 0){
+							PlayerPref.C_Estrellas_Guitarra += 3 - PlayerPref.Estrellas_Canciones_guitarra[13,0] - PlayerPref.Estrellas_Canciones_guitarra[13,1];
 							PlayerPref.Estrellas_Canciones_guitarra[13,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[13,1] = 1;
-							PlayerPref.Estrellas_Canciones_guitarra[13,2] = 1;
-							PlayerPref.C_Estrellas_Guitarra += 3;}
+							PlayerPref.Estrellas_Canciones_guitarra[13,2] = 1;}
 						else{
 							PlayerPref.Estrellas_Canciones_guitarra[13,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[13,1] = 1;
@@ -1870,10 +1869,10 @@ public class Manager_datos_Win : MonoBehaviour {
 					}
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_guitarra[14,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_guitarra[14,1] == 0){
+							PlayerPref.C_Estrellas_Guitarra += 3 - PlayerPref.Estrellas_Canciones_guitarra[14,0] - PlayerPref.Estrellas_Canciones_guitarra[14,1];
 							PlayerPref.Estrellas_Canciones_guitarra[14,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[14,1] = 1;
-							PlayerPref.Estrellas_Canciones_guitarra[14,2] = 1;
-							PlayerPref.C_Estrellas_Guitarra += 3;}
+							PlayerPref.Estrellas_Canciones_guitarra[14,2] = 1;}
 						else{
 							PlayerPref.Estrellas_Canciones_guitarra[14,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[14,1] = 1;
@@ -1908,10 +1907,10 @@ public class Manager_datos_Win : MonoBehaviour {
 					}
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_guitarra[15,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_guitarra[15,1] == 0){
+							PlayerPref.C_Estrellas_Guitarra += 3 - PlayerPref.Estrellas_Canciones_guitarra[15,0] - PlayerPref.Estrellas_Canciones_guitarra[15,1];
 							PlayerPref.Estrellas_Canciones_guitarra[15,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[15,1] = 1;
-							PlayerPref.Estrellas_Canciones_guitarra[15,2] = 1;
-							PlayerPref.C_Estrellas_Guitarra += 3;}
+							PlayerPref.Estrellas_Canciones_guitarra[15,2] = 1;}
 						else{
 							PlayerPref.Estrellas_Canciones_guitarra[15,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[15,1] = 1;
@@ -1943,10 +1942,10 @@ public class Manager_datos_Win : MonoBehaviour {
 					// 2.
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_guitarra[16,0] == 0){
 						if(PlayerPref.Estrellas_Canciones_guitarra[16,1] == 0){
+							PlayerPref.C_Estrellas_Guitarra += 3 - PlayerPref.Estrellas_Canciones_guitarra[16,0] - PlayerPref.Estrellas_Canciones_guitarra[16,1];
 							PlayerPref.Estrellas_Canciones_guitarra[16,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[16,1] = 1;
-							PlayerPref.Estrellas_Canciones_guitarra[16,2] = 1;
-							PlayerPref.C_Estrellas_Guitarra += 3;}
+							PlayerPref.Estrellas_Canciones_guitarra[16,2] = 1;}
 						else{
 							PlayerPref.Estrellas_Canciones_guitarra[16,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[16,1] = 1;
@@ -1975,10 +1974,10 @@ public class Manager_datos_Win : MonoBehaviour {
 					}
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_guitarra[17,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_guitarra[17,1] == 0){
+							PlayerPref.C_Estrellas_Guitarra += 3 - PlayerPref.Estrellas_Canciones_guitarra[17,0] - PlayerPref.Estrellas_Canciones_guitarra[17,1];
 							PlayerPref.Estrellas_Canciones_guitarra[17,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[17,1] = 1;
-							PlayerPref.Estrellas_Canciones_guitarra[17,2] = 1;
-							PlayerPref.C_Estrellas_Guitarra += 3;}
+							PlayerPref.Estrellas_Canciones_guitarra[17,2] = 1;}
 						else{
 							PlayerPref.Estrellas_Canciones_guitarra[17,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[17,1] = 1;
@@ -2011,10 +2010,10 @@ public class Manager_datos_Win : MonoBehaviour {
 					}
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_guitarra[18,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_guitarra[18,1] == 0){
+							PlayerPref.C_Estrellas_Guitarra += 3 - PlayerPref.Estrellas_Canciones_guitarra[18,0] - PlayerPref.Estrellas_Canciones_guitarra[18,1];
 							PlayerPref.Estrellas_Canciones_guitarra[18,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[18,1] = 1;
-							PlayerPref.Estrellas_Canciones_guitarra[18,2] = 1;
-							PlayerPref.C_Estrellas_Guitarra += 3;}
+							PlayerPref.Estrellas_Canciones_guitarra[18,2] = 1;}
 						else{
 							PlayerPref.Estrellas_Canciones_guitarra[18,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[18,1] = 1;
@@ -2043,10 +2042,10 @@ public class Manager_datos_Win : MonoBehaviour {
 					}
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_guitarra[19,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_guitarra[19,1] == 0){
+							PlayerPref.C_Estrellas_Guitarra += 3 - PlayerPref.Estrellas_Canciones_guitarra[19,0] - PlayerPref.Estrellas_Canciones_guitarra[19,1];
 							PlayerPref.Estrellas_Canciones_guitarra[19,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[19,1] = 1;
-							PlayerPref.Estrellas_Canciones_guitarra[19,2] = 1;
-							PlayerPref.C_Estrellas_Guitarra += 3;}
+							PlayerPref.Estrellas_Canciones_guitarra[19,2] = 1;}
 						else{
 							PlayerPref.Estrellas_Canciones_guitarra[19,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[19,1] = 1;
@@ -2073,10 +2072,10 @@ public class Manager_datos_Win : MonoBehaviour {
 					}
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_guitarra[20,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_guitarra[20,1] == 0){
+							PlayerPref.C_Estrellas_Guitarra += 3 - PlayerPref.Estrellas_Canciones_guitarra[20,0] - PlayerPref.Estrellas_Canciones_guitarra[20,1];
 							PlayerPref.Estrellas_Canciones_guitarra[20,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[20,1] = 1;
-							PlayerPref.Estrellas_Canciones_guitarra[20,2] = 1;
-							PlayerPref.C_Estrellas_Guitarra += 3;}
+							PlayerPref.Estrellas_Canciones_guitarra[20,2] = 1;}
 						else{
 							PlayerPref.Estrellas_Canciones_guitarra[20,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[20,1] = 1;
@@ -2110,12 +2109,12 @@ public class Manager_datos_Win : MonoBehaviour {
 					}
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_guitarra[21,2] == 0){
 						// The inner check repeats the outer column 2 test, so this path always
-						// adds 3.
+						// runs and adds the stars the row did not hold yet.
 						if(PlayerPref.Estrellas_Canciones_guitarra[21,2] == 0){
+							PlayerPref.C_Estrellas_Guitarra += 3 - PlayerPref.Estrellas_Canciones_guitarra[21,0] - PlayerPref.Estrellas_Canciones_guitarra[21,1];
 							PlayerPref.Estrellas_Canciones_guitarra[21,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[21,1] = 1;
-							PlayerPref.Estrellas_Canciones_guitarra[21,2] = 1;
-							PlayerPref.C_Estrellas_Guitarra += 3;}
+							PlayerPref.Estrellas_Canciones_guitarra[21,2] = 1;}
 						else{
 							PlayerPref.Estrellas_Canciones_guitarra[21,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[21,1] = 1;
@@ -2144,12 +2143,12 @@ public class Manager_datos_Win : MonoBehaviour {
 						}
 					}
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_guitarra[22,2] == 0){
-						// The inner test matches the outer one, so three stars always add 3 here.
+						// The inner test matches the outer one, so three stars always take this path.
 						if(PlayerPref.Estrellas_Canciones_guitarra[22,2] == 0){
+							PlayerPref.C_Estrellas_Guitarra += 3 - PlayerPref.Estrellas_Canciones_guitarra[22,0] - PlayerPref.Estrellas_Canciones_guitarra[22,1];
 							PlayerPref.Estrellas_Canciones_guitarra[22,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[22,1] = 1;
-							PlayerPref.Estrellas_Canciones_guitarra[22,2] = 1;
-							PlayerPref.C_Estrellas_Guitarra += 3;}
+							PlayerPref.Estrellas_Canciones_guitarra[22,2] = 1;}
 						else{
 							PlayerPref.Estrellas_Canciones_guitarra[22,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[22,1] = 1;
@@ -2176,10 +2175,10 @@ public class Manager_datos_Win : MonoBehaviour {
 					}
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_guitarra[23,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_guitarra[23,1] == 0){
+							PlayerPref.C_Estrellas_Guitarra += 3 - PlayerPref.Estrellas_Canciones_guitarra[23,0] - PlayerPref.Estrellas_Canciones_guitarra[23,1];
 							PlayerPref.Estrellas_Canciones_guitarra[23,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[23,1] = 1;
-							PlayerPref.Estrellas_Canciones_guitarra[23,2] = 1;
-							PlayerPref.C_Estrellas_Guitarra += 3;}
+							PlayerPref.Estrellas_Canciones_guitarra[23,2] = 1;}
 						else{
 							PlayerPref.Estrellas_Canciones_guitarra[23,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[23,1] = 1;
@@ -2212,10 +2211,10 @@ public class Manager_datos_Win : MonoBehaviour {
 					}
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_guitarra[24,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_guitarra[24,1] == 0){
+							PlayerPref.C_Estrellas_Guitarra += 3 - PlayerPref.Estrellas_Canciones_guitarra[24,0] - PlayerPref.Estrellas_Canciones_guitarra[24,1];
 							PlayerPref.Estrellas_Canciones_guitarra[24,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[24,1] = 1;
-							PlayerPref.Estrellas_Canciones_guitarra[24,2] = 1;
-							PlayerPref.C_Estrellas_Guitarra += 3;}
+							PlayerPref.Estrellas_Canciones_guitarra[24,2] = 1;}
 						else{
 							PlayerPref.Estrellas_Canciones_guitarra[24,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[24,1] = 1;
@@ -2243,12 +2242,12 @@ public class Manager_datos_Win : MonoBehaviour {
 						}
 					}
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_guitarra[25,2] == 0){
-						// The inner test matches the outer one, so three stars always add 3 here.
+						// The inner test matches the outer one, so three stars always take this path.
 						if(PlayerPref.Estrellas_Canciones_guitarra[25,2] == 0){
+							PlayerPref.C_Estrellas_Guitarra += 3 - PlayerPref.Estrellas_Canciones_guitarra[25,0] - PlayerPref.Estrellas_Canciones_guitarra[25,1];
 							PlayerPref.Estrellas_Canciones_guitarra[25,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[25,1] = 1;
-							PlayerPref.Estrellas_Canciones_guitarra[25,2] = 1;
-							PlayerPref.C_Estrellas_Guitarra += 3;}
+							PlayerPref.Estrellas_Canciones_guitarra[25,2] = 1;}
 						else{
 							PlayerPref.Estrellas_Canciones_guitarra[25,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[25,1] = 1;
@@ -2275,10 +2274,10 @@ public class Manager_datos_Win : MonoBehaviour {
 					}
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_guitarra[26,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_guitarra[26,2] == 0){
+							PlayerPref.C_Estrellas_Guitarra += 3 - PlayerPref.Estrellas_Canciones_guitarra[26,0] - PlayerPref.Estrellas_Canciones_guitarra[26,1];
 							PlayerPref.Estrellas_Canciones_guitarra[26,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[26,1] = 1;
-							PlayerPref.Estrellas_Canciones_guitarra[26,2] = 1;
-							PlayerPref.C_Estrellas_Guitarra += 3;}
+							PlayerPref.Estrellas_Canciones_guitarra[26,2] = 1;}
 						else{
 							PlayerPref.Estrellas_Canciones_guitarra[26,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[26,1] = 1;
@@ -2311,10 +2310,10 @@ public class Manager_datos_Win : MonoBehaviour {
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_guitarra[27,2] == 0){
 						// Here the +3 or +1 choice is made on column 0 instead of column 1.
 						if(PlayerPref.Estrellas_Canciones_guitarra[27,0] == 0){
+							PlayerPref.C_Estrellas_Guitarra += 3 - PlayerPref.Estrellas_Canciones_guitarra[27,0] - PlayerPref.Estrellas_Canciones_guitarra[27,1];
 							PlayerPref.Estrellas_Canciones_guitarra[27,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[27,1] = 1;
-							PlayerPref.Estrellas_Canciones_guitarra[27,2] = 1;
-							PlayerPref.C_Estrellas_Guitarra += 3;}
+							PlayerPref.Estrellas_Canciones_guitarra[27,2] = 1;}
 						else{
 							PlayerPref.Estrellas_Canciones_guitarra[27,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[27,1] = 1;
@@ -2342,10 +2341,10 @@ public class Manager_datos_Win : MonoBehaviour {
 					}
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_guitarra[28,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_guitarra[28,1] == 0){
+							PlayerPref.C_Estrellas_Guitarra += 3 - PlayerPref.Estrellas_Canciones_guitarra[28,0] - PlayerPref.Estrellas_Canciones_guitarra[28,1];
 							PlayerPref.Estrellas_Canciones_guitarra[28,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[28,1] = 1;
-							PlayerPref.Estrellas_Canciones_guitarra[28,2] = 1;
-							PlayerPref.C_Estrellas_Guitarra += 3;}
+							PlayerPref.Estrellas_Canciones_guitarra[28,2] = 1;}
 						else{
 							PlayerPref.Estrellas_Canciones_guitarra[28,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[28,1] = 1;
@@ -2372,10 +2371,10 @@ public class Manager_datos_Win : MonoBehaviour {
 					}
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_guitarra[29,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_guitarra[29,1] == 0){
+							PlayerPref.C_Estrellas_Guitarra += 3 - PlayerPref.Estrellas_Canciones_guitarra[29,0] - PlayerPref.Estrellas_Canciones_guitarra[29,1];
 							PlayerPref.Estrellas_Canciones_guitarra[29,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[29,1] = 1;
-							PlayerPref.Estrellas_Canciones_guitarra[29,2] = 1;
-							PlayerPref.C_Estrellas_Guitarra += 3;}
+							PlayerPref.Estrellas_Canciones_guitarra[29,2] = 1;}
 						else{
 							PlayerPref.Estrellas_Canciones_guitarra[29,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[29,1] = 1;

@@ -44,6 +44,7 @@ public class RuleTests : GameTest
     [InlineData(new[] { 1, 0, 0 }, 61, 1)]
     [InlineData(new[] { 0, 0, 0 }, 61, 2)]
     [InlineData(new[] { 1, 1, 0 }, 99, 1)]
+    [InlineData(new[] { 1, 0, 0 }, 99, 2)]
     [InlineData(new[] { 1, 1, 1 }, 99, 0)]
     [InlineData(new[] { 1, 0, 0 }, 50, 0)]
     public void OnlyNewlyEarnedStarsAddToTheTotal(int[] row, int percent, int added)
