@@ -169,8 +169,8 @@ public static class Scenes
         var escena = Go("Escena").AddComponent<Cambio_Escena>();
         var precarga = Go("Menu").AddComponent<Precarga>();
         var modos = precarga.Modos = Go("Modos");
-        Press("Drums", modos, precarga.Bateria);
-        Press("Guitar", modos, precarga.Guitarra);
+        var drums = Press("Drums", modos, precarga.Bateria);
+        var guitar = Press("Guitar", modos, precarga.Guitarra);
         precarga.Bt_Atras = Press("BackToTitle", null, escena.Regresar_1).gameObject;
 
         var canciones = precarga.canciones = Go("canciones", null, false);
@@ -227,6 +227,8 @@ public static class Scenes
             for (int k = 0; k < 3; k++) datos.Estrellas[row * 3 + k] = Picture(song + " star" + (k + 1), holder, Color.white);
         }
         datos.T_Estrellas = Label("StarTotal", datos.gameObject);
+        // Once the mode is set, its button also fills in that mode's results.
+        foreach (var mode in new[] { drums, guitar }) { mode.onClick.AddListener(datos.CargaDatos); mode.onClick.AddListener(datos.CargarEstrellas); }
         var imagen = Go("ModeImage", canciones).AddComponent<CambioImagen>();
         imagen.Bimagen = imagen.gameObject.AddComponent<Image>();
         imagen.Bateria = new Sprite("drums picture");

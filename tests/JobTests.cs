@@ -75,7 +75,9 @@ public class JobTests : GameTest
     public void J05_SongListShowsSavedScoresAndStars()
     {
         Seed(("Entrada", 1), ("Intent", 4), ("cesb", 3), ("ecanb0", 1), ("ecanb1", 1), ("ecanb2", 1), ("scoreb3", 1234));
-        ToSongs("Drums");
+        ToSongs("Guitar");
+        Assert.Equal("0", Text("StarTotal"));
+        Do("tap Back", "wait 0.5", "tap Drums", "wait 0.1");
         Assert.Equal("1234", Text("Song2 Easy score"));
         Assert.Equal("0", Text("Song1 Easy score"));
         Assert.Equal(Color.white, Part<Image>("Song1 Easy star3").color);
