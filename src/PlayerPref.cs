@@ -7,9 +7,9 @@ using UnityEngine.UI;
 /// </summary>
 public class PlayerPref : MonoBehaviour {
 	public string[] BanderasG = new string[30];
-	public string[] ecang = new string[30];
+	public string[] ecang = new string[90];
 	public string[] scoreG = new string[30];
-	public string[] ecanb = new string[30];
+	public string[] ecanb = new string[90];
 	public string[] scoreb = new string[30];
 	public AudioClip otro;
 	public static AudioSource otro1;
@@ -61,8 +61,7 @@ public class PlayerPref : MonoBehaviour {
 			
 		
 			// The inner loops increment t once per cell, so keys are used in order: cell [x,y]
-			// takes key t, with t = x*3 + y plus the outer start. With 30 keys, t goes past index
-			// 29 once x reaches 10, so ecang would need 90 entries to cover all 30 rows.
+			// takes key t = x*3 + y, and ecang and ecanb hold 90 keys for the 30 rows.
 			for (int t = 0; t < ecang.Length; t++) {
 				for (int x = 0; x < D_cancion; x++) {
 					for (int y = 0; y < _dificultad; y++) {
@@ -86,13 +85,13 @@ public class PlayerPref : MonoBehaviour {
 				}
 			}
 		
-			// The index bj is not advanced inside the loops, so all 30 cells of ApruebaCancionG
-			// receive the same key's value, and the outer loop repeats this 30 times.
+			// As above, each of the 30 cells of ApruebaCancionG takes its own key.
 			for (int bj = 0; bj < BanderasG.Length; bj++) {
 				for (int bk = 0; bk < 10; bk++) {
 					for (int bl = 0; bl < 3; bl++) {
 												
 						ApruebaCancionG[bk,bl]= PlayerPrefs.GetInt (BanderasG[bj]);
+						bj++;
 					}
 				}
 			}
@@ -124,6 +123,7 @@ public class PlayerPref : MonoBehaviour {
 					for (int bu = 0; bu < 3; bu++) {
 												
 						ApruebaCancionG[bt,bu]= PlayerPrefs.GetInt (BanderasG[bs]);
+						bs++;
 					}
 				}
 			}
@@ -164,6 +164,7 @@ public class PlayerPref : MonoBehaviour {
 				for (int bl = 0; bl < 3; bl++) {
 					
 					PlayerPrefs.SetInt (BanderasG[bj], ApruebaCancionG[bk,bl]);
+					bj++;
 				}
 			}
 		}
@@ -196,6 +197,7 @@ public class PlayerPref : MonoBehaviour {
 				for (int bu = 0; bu < 3; bu++) {
 					
 					PlayerPrefs.SetInt (BanderasG[bs], ApruebaCancionG[bt,bu]);
+					bs++;
 				}
 			}
 		}
@@ -233,6 +235,7 @@ public class PlayerPref : MonoBehaviour {
 				for (int bl = 0; bl < 3; bl++) {
 					
 					PlayerPrefs.SetInt (BanderasG[bj], ApruebaCancionG[bk,bl]);
+					bj++;
 				}
 			}
 		}
@@ -259,6 +262,7 @@ public class PlayerPref : MonoBehaviour {
 				for (int bu = 0; bu < 3; bu++) {
 					
 					PlayerPrefs.SetInt (BanderasG[bs], ApruebaCancionG[bt,bu]);
+					bs++;
 				}
 			}
 		}

@@ -21,7 +21,7 @@ public class JobTests : GameTest
     [Fact]
     public void J02_SavedProgressIsReadThroughTheKeyArrays()
     {
-        Seed(("Entrada", 1), ("Intent", 2), ("cesb", 5), ("ces", 7), ("ecang4", 1), ("scoreb4", 700), ("BanderasG29", 1));
+        Seed(("Entrada", 1), ("Intent", 2), ("cesb", 5), ("ces", 7), ("ecang4", 1), ("scoreb4", 700), ("BanderasG1", 1));
         Player.Boot();
         Do("wait 0.1");
         Assert.Equal(2, PlayerPref.Intentos);
@@ -30,6 +30,7 @@ public class JobTests : GameTest
         Assert.Equal(1, PlayerPref.Estrellas_Canciones_guitarra[1, 1]);
         Assert.Equal(700, PlayerPref.Score_Canciones_bateria[1, 1]);
         Assert.Equal(1, PlayerPref.ApruebaCancionG[0, 1]);
+        Assert.Equal(0, PlayerPref.ApruebaCancionG[0, 0] + PlayerPref.ApruebaCancionG[9, 2]);
         var music = Part<AudioSource>("PlayerPref");
         Assert.True(music.isPlaying);
         Assert.Equal("menu music", music.clip.name);
@@ -434,6 +435,7 @@ public class JobTests : GameTest
         PlayerPref.C_Estrellas_Bateria = 6;
         PlayerPref.Estrellas_Canciones_bateria[4, 1] = 1;
         PlayerPref.Score_Canciones_guitarra[3, 2] = 900;
+        PlayerPref.ApruebaCancionG[0, 1] = 1;
         Do("key Escape");
         Assert.True(Engine.HasQuit);
         Assert.True(File.Exists(prefs));
@@ -444,6 +446,7 @@ public class JobTests : GameTest
         Assert.Equal(6, PlayerPref.C_Estrellas_Bateria);
         Assert.Equal(1, PlayerPref.Estrellas_Canciones_bateria[4, 1]);
         Assert.Equal(900, PlayerPref.Score_Canciones_guitarra[3, 2]);
+        Assert.Equal(1, PlayerPref.ApruebaCancionG[0, 1]);
     }
 
     [Fact]
