@@ -829,9 +829,7 @@ public class Manager_datos_Win : MonoBehaviour {
 						}
 					}
 
-					// For this row, the three-star check is guarded by column 0 rather than column
-					// 2.
-					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_bateria[16,0] == 0){
+					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_bateria[16,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_bateria[16,1] == 0){
 							PlayerPref.C_Estrellas_Bateria += 3 - PlayerPref.Estrellas_Canciones_bateria[16,0] - PlayerPref.Estrellas_Canciones_bateria[16,1];
 							PlayerPref.Estrellas_Canciones_bateria[16,0] = 1;
@@ -983,8 +981,7 @@ public class Manager_datos_Win : MonoBehaviour {
 					}
 
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_bateria[20,2] == 0){
-						// Here the +3 or +1 choice is made on column 0 instead of column 1.
-						if(PlayerPref.Estrellas_Canciones_bateria[20,0] == 0){
+						if(PlayerPref.Estrellas_Canciones_bateria[20,1] == 0){
 							PlayerPref.C_Estrellas_Bateria += 3 - PlayerPref.Estrellas_Canciones_bateria[20,0] - PlayerPref.Estrellas_Canciones_bateria[20,1];
 							PlayerPref.Estrellas_Canciones_bateria[20,0] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[20,1] = 1;
@@ -1139,8 +1136,7 @@ public class Manager_datos_Win : MonoBehaviour {
 					}
 
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_bateria[24,2] == 0){
-						// Here the +3 or +1 choice is made on column 0 instead of column 1.
-						if(PlayerPref.Estrellas_Canciones_bateria[24,0] == 0){
+						if(PlayerPref.Estrellas_Canciones_bateria[24,1] == 0){
 							PlayerPref.C_Estrellas_Bateria += 3 - PlayerPref.Estrellas_Canciones_bateria[24,0] - PlayerPref.Estrellas_Canciones_bateria[24,1];
 							PlayerPref.Estrellas_Canciones_bateria[24,0] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[24,1] = 1;
@@ -1157,10 +1153,10 @@ public class Manager_datos_Win : MonoBehaviour {
 					Datos_[7].text = "" + Puntaje.puntaje; // Se define puntaje
 					//se compara si las estrellas de la victoria son mayores a las guardadas y si las estrellas son iguales a 1 se guardan
 					Datos_[1].text = "Medium";
-					// Row 25 covers cancion9 on Medium; this one-star path adds 3 to the counter.
+					// Row 25 covers cancion9 on Medium.
 					if(t_estrellas == 1 && PlayerPref.Estrellas_Canciones_bateria[25,0] == 0){
 						PlayerPref.Estrellas_Canciones_bateria[25,0] = 1;
-						PlayerPref.C_Estrellas_Bateria += 3;
+						PlayerPref.C_Estrellas_Bateria += 1;
 					}
 
 					if(t_estrellas == 2 && PlayerPref.Estrellas_Canciones_bateria[25,1] == 0){
@@ -1327,8 +1323,7 @@ public class Manager_datos_Win : MonoBehaviour {
 					}
 
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_bateria[29,2] == 0){
-						// Here the +3 or +1 choice is made on column 0 instead of column 1.
-						if(PlayerPref.Estrellas_Canciones_bateria[29,0] == 0){
+						if(PlayerPref.Estrellas_Canciones_bateria[29,1] == 0){
 							PlayerPref.C_Estrellas_Bateria += 3 - PlayerPref.Estrellas_Canciones_bateria[29,0] - PlayerPref.Estrellas_Canciones_bateria[29,1];
 							PlayerPref.Estrellas_Canciones_bateria[29,0] = 1;
 							PlayerPref.Estrellas_Canciones_bateria[29,1] = 1;
@@ -1400,10 +1395,9 @@ public class Manager_datos_Win : MonoBehaviour {
 					Datos_[7].text = "" + Puntaje.puntaje; // Se define puntaje
 					//se compara si las estrellas de la victoria son mayores a las guardadas y si las estrellas son iguales a 1 se guardan
 					Datos_[1].text = "Medium";
-					// ApruebaCancionG[0,1] is set to 1 before the star checks, so stars for
-					// cancion1 Medium are recorded only on the first visit to this screen while
-					// that flag is 0. Later results for it are shown but never saved.
-					if(PlayerPref.ApruebaCancionG[0,1]==0){PlayerPref.ApruebaCancionG[0,1]=1;
+					// ApruebaCancionG[0,1] marks cancion1 Medium as passed; the star checks still
+					// run on every visit, as on the other rows.
+					PlayerPref.ApruebaCancionG[0,1]=1;{
 					if(t_estrellas == 1 && PlayerPref.Estrellas_Canciones_guitarra[1,0] == 0){
 						PlayerPref.Estrellas_Canciones_guitarra[1,0] = 1;
 						PlayerPref.C_Estrellas_Guitarra += 1;
@@ -1438,7 +1432,7 @@ public class Manager_datos_Win : MonoBehaviour {
 					Datos_[1].text = "Hard";
 					Datos_[7].text = "" + Puntaje.puntaje; // Se define puntaje
 					//se compara si las estrellas de la victoria son mayores a las guardadas y si las estrellas son iguales a 1 se guardan
-					if(PlayerPref.ApruebaCancionG[0,2]==0){PlayerPref.ApruebaCancionG[0,2]=1;
+					PlayerPref.ApruebaCancionG[0,2]=1;{
 						if(t_estrellas == 1 && PlayerPref.Estrellas_Canciones_guitarra[2,0] == 0){
 						PlayerPref.Estrellas_Canciones_guitarra[2,0] = 1;
 						PlayerPref.C_Estrellas_Guitarra += 1;
@@ -1711,9 +1705,7 @@ public class Manager_datos_Win : MonoBehaviour {
 							PlayerPref.C_Estrellas_Guitarra += 1;}
 					}
 				} else if (PlayerPref.Dificultad == 1) {
-					// This difficulty shows the stored Score_Canciones_guitarra[3,1] instead of
-					// the live puntos value.
-					Datos_[7].text = "" + PlayerPref.Score_Canciones_guitarra [3, 1]; // Se define puntaje
+					Datos_[7].text = "" + Puntaje.puntaje; // Se define puntaje
 					//se compara si las estrellas de la victoria son mayores a las guardadas y si las estrellas son iguales a 1 se guardan
 					Datos_[1].text = "Medium";
 					// Row 10 covers guitar cancion4 on Medium.
@@ -1938,9 +1930,7 @@ public class Manager_datos_Win : MonoBehaviour {
 							PlayerPref.C_Estrellas_Guitarra += 1;
 						}
 					}
-					// For this row, the three-star check is guarded by column 0 rather than column
-					// 2.
-					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_guitarra[16,0] == 0){
+					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_guitarra[16,2] == 0){
 						if(PlayerPref.Estrellas_Canciones_guitarra[16,1] == 0){
 							PlayerPref.C_Estrellas_Guitarra += 3 - PlayerPref.Estrellas_Canciones_guitarra[16,0] - PlayerPref.Estrellas_Canciones_guitarra[16,1];
 							PlayerPref.Estrellas_Canciones_guitarra[16,0] = 1;
@@ -1995,6 +1985,7 @@ public class Manager_datos_Win : MonoBehaviour {
 					//se compara si las estrellas de la victoria son mayores a las guardadas y si las estrellas son iguales a 1 se guardan
 					if(t_estrellas == 1 && PlayerPref.Estrellas_Canciones_guitarra[18,0] == 0){
 						PlayerPref.Estrellas_Canciones_guitarra[18,0] = 1;
+						PlayerPref.C_Estrellas_Guitarra += 1;
 					}
 					if(t_estrellas == 2 && PlayerPref.Estrellas_Canciones_guitarra[18,1] == 0){
 						if(PlayerPref.Estrellas_Canciones_guitarra[18,0] == 0){
@@ -2024,10 +2015,10 @@ public class Manager_datos_Win : MonoBehaviour {
 					Datos_[7].text = "" + Puntaje.puntaje; // Se define puntaje
 					//se compara si las estrellas de la victoria son mayores a las guardadas y si las estrellas son iguales a 1 se guardan
 					Datos_[1].text = "Medium";
-					// Row 19 covers guitar cancion7 on Medium. Its one-star path only sets the
-					// flag.
+					// Row 19 covers guitar cancion7 on Medium.
 					if(t_estrellas == 1 && PlayerPref.Estrellas_Canciones_guitarra[19,0] == 0){
-						PlayerPref.Estrellas_Canciones_guitarra[19,0] = 1;}
+						PlayerPref.Estrellas_Canciones_guitarra[19,0] = 1;
+						PlayerPref.C_Estrellas_Guitarra += 1;}
 					if(t_estrellas == 2 && PlayerPref.Estrellas_Canciones_guitarra[19,1] == 0){
 						if(PlayerPref.Estrellas_Canciones_guitarra[19,0] == 0){
 							PlayerPref.Estrellas_Canciones_guitarra[19,0] = 1;
@@ -2057,7 +2048,8 @@ public class Manager_datos_Win : MonoBehaviour {
 					Datos_[7].text = "" + Puntaje.puntaje; // Se define puntaje
 					//se compara si las estrellas de la victoria son mayores a las guardadas y si las estrellas son iguales a 1 se guardan
 					if(t_estrellas == 1 && PlayerPref.Estrellas_Canciones_guitarra[20,0] == 0){
-						PlayerPref.Estrellas_Canciones_guitarra[20,0] = 1;}
+						PlayerPref.Estrellas_Canciones_guitarra[20,0] = 1;
+						PlayerPref.C_Estrellas_Guitarra += 1;}
 					if(t_estrellas == 2 && PlayerPref.Estrellas_Canciones_guitarra[20,1] == 0){
 						if(PlayerPref.Estrellas_Canciones_guitarra[20,0] == 0){
 							PlayerPref.Estrellas_Canciones_guitarra[20,0] = 1;
@@ -2092,11 +2084,10 @@ public class Manager_datos_Win : MonoBehaviour {
 					Datos_[7].text = "" + Puntaje.puntaje; // Se define puntaje
 					//se compara si las estrellas de la victoria son mayores a las guardadas y si las estrellas son iguales a 1 se guardan
 					if(t_estrellas == 1 && PlayerPref.Estrellas_Canciones_guitarra[21,0] == 0){
-						PlayerPref.Estrellas_Canciones_guitarra[21,0] = 1;}
+						PlayerPref.Estrellas_Canciones_guitarra[21,0] = 1;
+						PlayerPref.C_Estrellas_Guitarra += 1;}
 					if(t_estrellas == 2 && PlayerPref.Estrellas_Canciones_guitarra[21,1] == 0){
-						// The inner check repeats the outer column 1 test, so this path always
-						// adds 2.
-						if(PlayerPref.Estrellas_Canciones_guitarra[21,1] == 0){
+						if(PlayerPref.Estrellas_Canciones_guitarra[21,0] == 0){
 							PlayerPref.Estrellas_Canciones_guitarra[21,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[21,1] = 1;
 							PlayerPref.C_Estrellas_Guitarra += 2;
@@ -2125,13 +2116,12 @@ public class Manager_datos_Win : MonoBehaviour {
 					Datos_[7].text = "" + Puntaje.puntaje; // Se define puntaje
 					//se compara si las estrellas de la victoria son mayores a las guardadas y si las estrellas son iguales a 1 se guardan
 					Datos_[1].text = "Medium";
-					// Row 22 covers guitar cancion8 on Medium. Its one-star path only sets the
-					// flag.
+					// Row 22 covers guitar cancion8 on Medium.
 					if(t_estrellas == 1 && PlayerPref.Estrellas_Canciones_guitarra[22,0] == 0){
-						PlayerPref.Estrellas_Canciones_guitarra[22,0] = 1;}
+						PlayerPref.Estrellas_Canciones_guitarra[22,0] = 1;
+						PlayerPref.C_Estrellas_Guitarra += 1;}
 					if(t_estrellas == 2 && PlayerPref.Estrellas_Canciones_guitarra[22,1] == 0){
-						// The inner test matches the outer one, so two stars always add 2 here.
-						if(PlayerPref.Estrellas_Canciones_guitarra[22,1] == 0){
+						if(PlayerPref.Estrellas_Canciones_guitarra[22,0] == 0){
 							PlayerPref.Estrellas_Canciones_guitarra[22,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[22,1] = 1;
 							PlayerPref.C_Estrellas_Guitarra += 2;
@@ -2160,7 +2150,8 @@ public class Manager_datos_Win : MonoBehaviour {
 					Datos_[7].text = "" + Puntaje.puntaje; // Se define puntaje
 					//se compara si las estrellas de la victoria son mayores a las guardadas y si las estrellas son iguales a 1 se guardan
 					if(t_estrellas == 1 && PlayerPref.Estrellas_Canciones_guitarra[23,0] == 0){
-						PlayerPref.Estrellas_Canciones_guitarra[23,0] = 1;}
+						PlayerPref.Estrellas_Canciones_guitarra[23,0] = 1;
+						PlayerPref.C_Estrellas_Guitarra += 1;}
 					if(t_estrellas == 2 && PlayerPref.Estrellas_Canciones_guitarra[23,1] == 0){
 						if(PlayerPref.Estrellas_Canciones_guitarra[23,0] == 0){
 							PlayerPref.Estrellas_Canciones_guitarra[23,0] = 1;
@@ -2195,10 +2186,10 @@ public class Manager_datos_Win : MonoBehaviour {
 					Datos_[7].text = "" + Puntaje.puntaje; // Se define puntaje
 					//se compara si las estrellas de la victoria son mayores a las guardadas y si las estrellas son iguales a 1 se guardan
 					if(t_estrellas == 1 && PlayerPref.Estrellas_Canciones_guitarra[24,0] == 0){
-						PlayerPref.Estrellas_Canciones_guitarra[24,0] = 1;}
+						PlayerPref.Estrellas_Canciones_guitarra[24,0] = 1;
+						PlayerPref.C_Estrellas_Guitarra += 1;}
 					if(t_estrellas == 2 && PlayerPref.Estrellas_Canciones_guitarra[24,1] == 0){
-						// The inner test matches the outer one, so two stars always add 2 here.
-						if(PlayerPref.Estrellas_Canciones_guitarra[24,1] == 0){
+						if(PlayerPref.Estrellas_Canciones_guitarra[24,0] == 0){
 							PlayerPref.Estrellas_Canciones_guitarra[24,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[24,1] = 1;
 							PlayerPref.C_Estrellas_Guitarra += 2;
@@ -2225,12 +2216,12 @@ public class Manager_datos_Win : MonoBehaviour {
 					Datos_[7].text = "" + Puntaje.puntaje; // Se define puntaje
 					//se compara si las estrellas de la victoria son mayores a las guardadas y si las estrellas son iguales a 1 se guardan
 					Datos_[1].text = "Medium";
-					// Row 25 covers guitar cancion9 on Medium. Its one-star path only sets the
-					// flag.
+					// Row 25 covers guitar cancion9 on Medium.
 					if(t_estrellas == 1 && PlayerPref.Estrellas_Canciones_guitarra[25,0] == 0){
-						PlayerPref.Estrellas_Canciones_guitarra[25,0] = 1;}
+						PlayerPref.Estrellas_Canciones_guitarra[25,0] = 1;
+						PlayerPref.C_Estrellas_Guitarra += 1;}
 					if(t_estrellas == 2 && PlayerPref.Estrellas_Canciones_guitarra[25,1] == 0){
-						if(PlayerPref.Estrellas_Canciones_guitarra[25,1] == 0){
+						if(PlayerPref.Estrellas_Canciones_guitarra[25,0] == 0){
 							PlayerPref.Estrellas_Canciones_guitarra[25,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[25,1] = 1;
 							PlayerPref.C_Estrellas_Guitarra += 2;
@@ -2259,9 +2250,10 @@ public class Manager_datos_Win : MonoBehaviour {
 					Datos_[7].text = "" + Puntaje.puntaje; // Se define puntaje
 					//se compara si las estrellas de la victoria son mayores a las guardadas y si las estrellas son iguales a 1 se guardan
 					if(t_estrellas == 1 && PlayerPref.Estrellas_Canciones_guitarra[26,0] == 0){
-						PlayerPref.Estrellas_Canciones_guitarra[26,0] = 1;}
+						PlayerPref.Estrellas_Canciones_guitarra[26,0] = 1;
+						PlayerPref.C_Estrellas_Guitarra += 1;}
 					if(t_estrellas == 2 && PlayerPref.Estrellas_Canciones_guitarra[26,1] == 0){
-						if(PlayerPref.Estrellas_Canciones_guitarra[26,1] == 0){
+						if(PlayerPref.Estrellas_Canciones_guitarra[26,0] == 0){
 							PlayerPref.Estrellas_Canciones_guitarra[26,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[26,1] = 1;
 							PlayerPref.C_Estrellas_Guitarra += 2;
@@ -2294,7 +2286,8 @@ public class Manager_datos_Win : MonoBehaviour {
 					Datos_[7].text = "" + Puntaje.puntaje; // Se define puntaje
 					//se compara si las estrellas de la victoria son mayores a las guardadas y si las estrellas son iguales a 1 se guardan
 					if(t_estrellas == 1 && PlayerPref.Estrellas_Canciones_guitarra[27,0] == 0){
-						PlayerPref.Estrellas_Canciones_guitarra[27,0] = 1;}
+						PlayerPref.Estrellas_Canciones_guitarra[27,0] = 1;
+						PlayerPref.C_Estrellas_Guitarra += 1;}
 					if(t_estrellas == 2 && PlayerPref.Estrellas_Canciones_guitarra[27,1] == 0){
 						if(PlayerPref.Estrellas_Canciones_guitarra[27,0] == 0){
 							PlayerPref.Estrellas_Canciones_guitarra[27,0] = 1;
@@ -2308,8 +2301,7 @@ public class Manager_datos_Win : MonoBehaviour {
 						}
 					}
 					if(t_estrellas == 3 && PlayerPref.Estrellas_Canciones_guitarra[27,2] == 0){
-						// Here the +3 or +1 choice is made on column 0 instead of column 1.
-						if(PlayerPref.Estrellas_Canciones_guitarra[27,0] == 0){
+						if(PlayerPref.Estrellas_Canciones_guitarra[27,1] == 0){
 							PlayerPref.C_Estrellas_Guitarra += 3 - PlayerPref.Estrellas_Canciones_guitarra[27,0] - PlayerPref.Estrellas_Canciones_guitarra[27,1];
 							PlayerPref.Estrellas_Canciones_guitarra[27,0] = 1;
 							PlayerPref.Estrellas_Canciones_guitarra[27,1] = 1;
@@ -2326,7 +2318,8 @@ public class Manager_datos_Win : MonoBehaviour {
 					Datos_[1].text = "Medium";
 					// Row 28 covers guitar cancion10 on Medium.
 					if(t_estrellas == 1 && PlayerPref.Estrellas_Canciones_guitarra[28,0] == 0){
-						PlayerPref.Estrellas_Canciones_guitarra[28,0] = 1;}
+						PlayerPref.Estrellas_Canciones_guitarra[28,0] = 1;
+						PlayerPref.C_Estrellas_Guitarra += 1;}
 					if(t_estrellas == 2 && PlayerPref.Estrellas_Canciones_guitarra[28,1] == 0){
 						if(PlayerPref.Estrellas_Canciones_guitarra[28,0] == 0){
 							PlayerPref.Estrellas_Canciones_guitarra[28,0] = 1;
@@ -2356,7 +2349,8 @@ public class Manager_datos_Win : MonoBehaviour {
 					Datos_[7].text = "" + Puntaje.puntaje; // Se define puntaje
 					//se compara si las estrellas de la victoria son mayores a las guardadas y si las estrellas son iguales a 1 se guardan
 					if(t_estrellas == 1 && PlayerPref.Estrellas_Canciones_guitarra[29,0] == 0){
-						PlayerPref.Estrellas_Canciones_guitarra[29,0] = 1;}
+						PlayerPref.Estrellas_Canciones_guitarra[29,0] = 1;
+						PlayerPref.C_Estrellas_Guitarra += 1;}
 					if(t_estrellas == 2 && PlayerPref.Estrellas_Canciones_guitarra[29,1] == 0){
 						if(PlayerPref.Estrellas_Canciones_guitarra[29,0] == 0){
 							PlayerPref.Estrellas_Canciones_guitarra[29,0] = 1;

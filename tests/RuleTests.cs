@@ -14,7 +14,8 @@ public class RuleTests : GameTest
         PlayerPref.cancion = song;
         PlayerPref.Dificultad = level;
         Scenes.Register();
-        Engine.Boot(song);
+        // Every song scene has the same layout; songs past 5 have no scene of their own.
+        Engine.Boot("cancion1");
         Player.Wait(0.05f);
         PlayerPref.notas_acertadas = hits;
         PlayerPref.notascompletas = notes;
@@ -41,19 +42,31 @@ public class RuleTests : GameTest
     }
 
     [Theory]
-    [InlineData(new[] { 1, 0, 0 }, 61, 1)]
-    [InlineData(new[] { 0, 0, 0 }, 61, 2)]
-    [InlineData(new[] { 1, 1, 0 }, 99, 1)]
-    [InlineData(new[] { 1, 0, 0 }, 99, 2)]
-    [InlineData(new[] { 1, 1, 1 }, 99, 0)]
-    [InlineData(new[] { 1, 0, 0 }, 50, 0)]
-    public void OnlyNewlyEarnedStarsAddToTheTotal(int[] row, int percent, int added)
+    [InlineData("Guitarra", 3, 1, new[] { 1, 0, 0 }, 61, 1)]
+    [InlineData("Guitarra", 3, 1, new[] { 0, 0, 0 }, 61, 2)]
+    [InlineData("Guitarra", 3, 1, new[] { 1, 1, 0 }, 99, 1)]
+    [InlineData("Guitarra", 3, 1, new[] { 1, 0, 0 }, 99, 2)]
+    [InlineData("Guitarra", 3, 1, new[] { 1, 1, 1 }, 99, 0)]
+    [InlineData("Guitarra", 3, 1, new[] { 1, 0, 0 }, 50, 0)]
+    [InlineData("Guitarra", 1, 1, new[] { 1, 0, 0 }, 99, 2)]
+    [InlineData("Bateria", 6, 1, new[] { 1, 0, 0 }, 99, 2)]
+    [InlineData("Guitarra", 6, 1, new[] { 1, 1, 0 }, 99, 1)]
+    [InlineData("Bateria", 7, 2, new[] { 1, 0, 0 }, 99, 2)]
+    [InlineData("Guitarra", 7, 0, new[] { 0, 0, 0 }, 50, 1)]
+    [InlineData("Guitarra", 8, 0, new[] { 1, 0, 0 }, 61, 1)]
+    [InlineData("Bateria", 9, 1, new[] { 0, 0, 0 }, 50, 1)]
+    public void OnlyNewlyEarnedStarsAddToTheTotal(string mode, int song, int level, int[] row, int percent, int added)
     {
-        PlayerPref.C_Estrellas_Guitarra = 10;
-        for (int k = 0; k < 3; k++) PlayerPref.Estrellas_Canciones_guitarra[7, k] = row[k];
-        Results("Guitarra", "cancion3", 1, percent);
-        Assert.Equal(10 + added, PlayerPref.C_Estrellas_Guitarra);
-        Assert.Equal(1, PlayerPref.Estrellas_Canciones_guitarra[7, 0]);
+        bool drums = mode == "Bateria";
+        var stars = drums ? PlayerPref.Estrellas_Canciones_bateria : PlayerPref.Estrellas_Canciones_guitarra;
+        int r = (song - 1) * 3 + level;
+        PlayerPref.C_Estrellas_Bateria = PlayerPref.C_Estrellas_Guitarra = 10;
+        for (int k = 0; k < 3; k++) stars[r, k] = row[k];
+        // A row holding a star was passed before.
+        PlayerPref.ApruebaCancionG[song - 1, level] = row[0];
+        Results(mode, "cancion" + song, level, percent);
+        Assert.Equal(10 + added, drums ? PlayerPref.C_Estrellas_Bateria : PlayerPref.C_Estrellas_Guitarra);
+        Assert.Equal(1, stars[r, 0]);
     }
 
     [Theory]
