@@ -31,8 +31,8 @@ public class Manager_Datos : MonoBehaviour {
             case "Bateria":
                 T_Estrellas.text = string.Empty + PlayerPref.C_Estrellas_Bateria;
                 // Estrellas must hold at least D_cancion * _dificultad images, or indexing runs
-                // past the array.
-                for (int i = 0; i < Estrellas.Length; i++)
+                // past the array; the outer loop makes one pass over those cells.
+                for (int i = 0; i < PlayerPref.D_cancion * PlayerPref._dificultad; i++)
                 {
                     for (int f = 0; f < PlayerPref.D_cancion; f++)
                     {
@@ -56,7 +56,7 @@ public class Manager_Datos : MonoBehaviour {
                 break;
             case "Guitarra":
                 T_Estrellas.text = string.Empty + PlayerPref.C_Estrellas_Guitarra;
-                for (int i = 0; i < Estrellas.Length; i++)
+                for (int i = 0; i < PlayerPref.D_cancion * PlayerPref._dificultad; i++)
                 {
                     for (int f = 0; f < PlayerPref.D_cancion; f++)
                     {
@@ -90,7 +90,7 @@ public class Manager_Datos : MonoBehaviour {
              
                 // Score_Canciones needs at least P_cancion * dificultad entries. The bounds come
                 // from P_cancion and dificultad, not from the star counts.
-                for (int i = 0; i < Score_Canciones.Length; i++)
+                for (int i = 0; i < PlayerPref.P_cancion * PlayerPref.dificultad; i++)
                 {
                     for (int f = 0; f < PlayerPref.P_cancion; f++)
                     {
@@ -107,7 +107,7 @@ public class Manager_Datos : MonoBehaviour {
                 break;
             case "Guitarra":
                
-                for (int i = 0; i < Score_Canciones.Length; i++)
+                for (int i = 0; i < PlayerPref.P_cancion * PlayerPref.dificultad; i++)
                 {
                     for (int f = 0; f < PlayerPref.P_cancion; f++)
                     {
