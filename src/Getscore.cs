@@ -117,19 +117,19 @@ public class Getscore : MonoBehaviour
             score = 100;
         }
         {
-            score += dato;
+            score = System.Math.Min(score + dato, 100);
             Vida.value = score;
             if (!FuActivados && Mastertiempo <= 0)
             {
                 // Each hit adds 0.01 outside fire and cooldown, so 100 hits fill an empty meter.
                 FillButon.fillAmount += 0.01f;
             }
-            // Colour bands: 30 or below is red, between 30 and 70 is yellow, above 70 is green.
+            // Colour bands: 30 or below is red, above 30 up to 70 is yellow, above 70 is green.
             if (Vida.value <= 30)
             {
                 sliderImage.color = Color.red;
             }
-            if (Vida.value > 30 && Vida.value < 70)
+            if (Vida.value > 30 && Vida.value <= 70)
             {
                 sliderImage.color = Color.yellow;
             }
@@ -164,11 +164,13 @@ public class Getscore : MonoBehaviour
     }
     public void DownScore()
     {
+        score -= Dano;
+        Vida.value = score;
         if (Vida.value <= 30)
         {
             sliderImage.color = Color.red;
         }
-        if (Vida.value > 30 && Vida.value < 70)
+        if (Vida.value > 30 && Vida.value <= 70)
         {
             sliderImage.color = Color.yellow;
         }
@@ -177,8 +179,6 @@ public class Getscore : MonoBehaviour
             sliderImage.color = Color.green;
         }
 
-        score -= Dano;
-        Vida.value = score;
         // At zero health the value is clamped, an interstitial is requested, the top banner is
         // closed and the losing scene loads.
         if(Vida.value <= 0)

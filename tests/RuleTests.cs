@@ -141,6 +141,10 @@ public class RuleTests : GameTest
         bar.score = 40;
         HitChart(5, 1, 5f);
         Assert.Equal(Color.yellow, Part<Image>("HealthFill").color);
+        bar.score = 35;
+        Do("wait 0.95");
+        Assert.Equal(25, bar.score);
+        Assert.Equal(Color.red, Part<Image>("HealthFill").color);
     }
 
     [Theory]
