@@ -6,6 +6,8 @@ public class puntos : MonoBehaviour
     private Text text;
     public Getscore score;
     public int puntaje;
+    // Hold points not yet added; the rates below are per 1/60 s.
+    private float resto;
     private void Start()
     {
         text = GetComponent<Text>();
@@ -20,18 +22,18 @@ public class puntos : MonoBehaviour
         // Set before this frame's points, so the label lags one frame.
         text.text = "" + puntaje;
 
-        // Adds points every frame while the static flag is set, so totals scale with frame rate.
+        // Adds points every frame while the static flag is set, scaled by the frame's length.
         if (SubirPuntos_ban )
             if (score.FuActivados)
             {
                 // Alto_Bajo values other than 1 or 0 add nothing.
                 if (colision.Alto_Bajo == 1)
                 {
-                    puntaje = puntaje + 15;
+                    resto += 15 * 60 * Time.deltaTime;
                 }
                 else if(colision.Alto_Bajo==0)
                 {
-                    puntaje = puntaje + 10;
+                    resto += 10 * 60 * Time.deltaTime;
                 }
                 
             }
@@ -39,14 +41,15 @@ public class puntos : MonoBehaviour
             {
                 if (colision.Alto_Bajo == 1)
                 {
-                    puntaje = puntaje + 5;
+                    resto += 5 * 60 * Time.deltaTime;
                 }
                 else if (colision.Alto_Bajo == 0)
                 {
-                    puntaje = puntaje + 2;
+                    resto += 2 * 60 * Time.deltaTime;
                 }
 
             }
-        
+        puntaje += (int)resto;
+        resto -= (int)resto;
     }
 }
