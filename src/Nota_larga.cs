@@ -60,14 +60,14 @@ public class Nota_larga : MonoBehaviour
             else
             {
                 // Releasing after having held at least once destroys the note at once and clears
-                // the lane's long-note flag.
+                // the lane's long-note flag and the shared scoring flag.
                 if (bandera)
                 {
                     toque.cl = false;
                     Destroy(this.gameObject);
                     Colision_larga = false;
+                    puntos.SubirPuntos_ban = false;
                 }
-                puntos.SubirPuntos_ban = false;
                 
             }
         }
