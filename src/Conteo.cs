@@ -168,7 +168,7 @@ public class Conteo : MonoBehaviour {
 			CancelInvoke ("C2");
 			// Each step checks pause again because an Invoke scheduled before the pause can still
 			// fire.
-			anim1.Stop ("C3");
+			anim2.Stop ("C3");
 			c3.SetActive (false);
 		}
 
@@ -209,7 +209,7 @@ public class Conteo : MonoBehaviour {
 		} else {
 			
 			CancelInvoke("Cdesactivados");
-			anim1.Stop ("C1");
+			anim.Stop ("C1");
 			c1.SetActive (false);
 		}
 		

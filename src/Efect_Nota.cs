@@ -87,6 +87,7 @@ public class Efect_Nota : MonoBehaviour {
 		if (Malla.isVisible ==true && gameObject.name  != "Termino" && Particulas.isStopped == true){
 			time = 40f;
 			Particulas.enableEmission=true;
+			CancelInvoke("Pause");
 			Particulas.Play();
 			FlamasActivas=true;
 		
