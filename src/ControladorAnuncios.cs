@@ -79,8 +79,7 @@ public class ControladorAnuncios : MonoBehaviour {
 	}
 
 	public void Open(){
-		// Makes a new interstitial before showing, so the one just requested may not be loaded yet
-		// and IsLoaded then skips showing.
+		// RequestInterstitial keeps an interstitial that is already loaded, so that one shows.
 		RequestInterstitial();
 		bannerView.Hide ();
 		bannerView.Destroy ();
@@ -277,7 +276,14 @@ public class ControladorAnuncios : MonoBehaviour {
 	{
 		// Initialize an InterstitialAd.
 		string adUnitId = "YOUR_INTERSTITIAL_AD_UNIT_ID";
-		interstitial = new InterstitialAd(adUnitId);
+		// A loaded interstitial is kept until it shows; one that has shown or has not loaded is
+		// destroyed and replaced.
+		if (interstitial == null || !interstitial.IsLoaded()) {
+			if (interstitial != null) {
+				interstitial.Destroy();
+			}
+			interstitial = new InterstitialAd(adUnitId);
+		}
 
 		// Create an empty ad request.
 		AdRequest request = new AdRequest.Builder().Build();
@@ -362,8 +368,9 @@ public class ControladorAnuncios : MonoBehaviour {
 		
 		CerrarBannerAbajo ();
 		
-		// Handlers are added on every call after Show, so repeated calls add duplicate handlers
-		// and a reward can run Thank more than once.
+		// Handlers are added after Show; the ones an earlier call added are taken off first, so a
+		// reward runs Thank once.
+		QuitarManejadores ();
 		rewardBasedVideo.OnAdLoaded += HandleRewardBasedVideoLoaded;
 		rewardBasedVideo.OnAdFailedToLoad += HandleRewardBasedVideoFailedToLoad;
 		rewardBasedVideo.OnAdOpening += HandleRewardBasedVideoOpened;
@@ -374,6 +381,23 @@ public class ControladorAnuncios : MonoBehaviour {
 		
 		
 		
+	}
+
+	void QuitarManejadores(){
+		rewardBasedVideo.OnAdLoaded -= HandleRewardBasedVideoLoaded;
+		rewardBasedVideo.OnAdFailedToLoad -= HandleRewardBasedVideoFailedToLoad;
+		rewardBasedVideo.OnAdOpening -= HandleRewardBasedVideoOpened;
+		rewardBasedVideo.OnAdStarted -= HandleRewardBasedVideoStarted;
+		rewardBasedVideo.OnAdRewarded -= HandleRewardBasedVideoRewarded;
+		rewardBasedVideo.OnAdClosed -= HandleRewardBasedVideoClosed;
+		rewardBasedVideo.OnAdLeavingApplication -= HandleRewardBasedVideoLeftApplication;
+	}
+
+	// The video object is shared and outlives this controller, so its handlers leave with it.
+	void OnDestroy(){
+		if (rewardBasedVideo != null) {
+			QuitarManejadores ();
+		}
 	}
 	
 	

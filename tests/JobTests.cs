@@ -385,6 +385,15 @@ public class JobTests : GameTest
         Assert.Equal("4", Text("AttemptCount"));
         Do("tap CloseThanks");
         Assert.Equal(4, PlayerPrefs.GetInt("Intent"));
+        // Each later video pays once, in the same scene and after the song menu is laid out anew.
+        PlayerPref.Intentos = 0;
+        Do("tap Play", "wait 2.1", "tap Watch", "wait 0.1");
+        Assert.Equal(2, Engine.Lines.Count(l => l.StartsWith("log: User rewarded")));
+        Do("tap CloseThanks", "tap Back", "tap BackToTitle", "wait 0.1", "tap Play", "wait 4");
+        PlayerPref.Intentos = 0;
+        Do("tap Drums", "wait 0.1", "tap Cancion1", "tap Next", "tap Facil", "tap Play", "wait 2.1", "tap Watch", "wait 0.1");
+        Assert.True(Shown("PanelThanks"));
+        Assert.Equal(3, Engine.Lines.Count(l => l.StartsWith("log: User rewarded")));
     }
 
     [Fact]

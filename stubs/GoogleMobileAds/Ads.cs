@@ -51,6 +51,7 @@ namespace GoogleMobileAds.Api
         public void LoadAd(AdRequest request) { Engine.Later(() => loaded = !AdNetwork.NoFill); }
         public bool IsLoaded() { return loaded; }
         public void Show() { if (!loaded) return; loaded = false; AdNetwork.Print("interstitial shown"); }
+        public void Destroy() { loaded = false; AdNetwork.Print("interstitial removed"); }
     }
 
     public class RewardBasedVideoAd

@@ -213,6 +213,9 @@ namespace UnityEngine
         static void Remove(Object target)
         {
             if (target.destroyed) return;
+            // OnDestroy reaches a script whose object has been active, as in Unity.
+            var scripts = target is GameObject owner ? owner.components.OfType<MonoBehaviour>() : new[] { target as MonoBehaviour };
+            foreach (var b in scripts.Where(b => b is object && b.awoken).ToList()) Call(b, "OnDestroy", null);
             target.destroyed = true;
             if (target is GameObject go)
             {
