@@ -112,12 +112,12 @@ public class Getscore : MonoBehaviour
 
     public void UpScore(float dato)
     {
+        score += dato;
         if (score >= 100)
         {
             score = 100;
         }
         {
-            score = System.Math.Min(score + dato, 100);
             Vida.value = score;
             if (!FuActivados && Mastertiempo <= 0)
             {
