@@ -75,55 +75,55 @@ public class PlayerPref : MonoBehaviour {
 			}
 			//Recupera todos los datos
 		
-			for (int ad = 0; ad < scoreG.Length; ad++) {
-				for (int ao = 0; ao < P_cancion; ao++) {
-					for (int @as = 0; @as < dificultad; @as++) {
+			for (int t = 0; t < scoreG.Length; t++) {
+				for (int x = 0; x < P_cancion; x++) {
+					for (int y = 0; y < dificultad; y++) {
 												
-						Score_Canciones_guitarra [ao,@as] = PlayerPrefs.GetInt (scoreG[ad]);
-						ad++;
+						Score_Canciones_guitarra [x,y] = PlayerPrefs.GetInt (scoreG[t]);
+						t++;
 					}
 				}
 			}
 		
 			// As above, each of the 30 cells of ApruebaCancionG takes its own key.
-			for (int bj = 0; bj < BanderasG.Length; bj++) {
-				for (int bk = 0; bk < 10; bk++) {
-					for (int bl = 0; bl < 3; bl++) {
+			for (int t = 0; t < BanderasG.Length; t++) {
+				for (int x = 0; x < 10; x++) {
+					for (int y = 0; y < 3; y++) {
 												
-						ApruebaCancionG[bk,bl]= PlayerPrefs.GetInt (BanderasG[bj]);
-						bj++;
+						ApruebaCancionG[x,y]= PlayerPrefs.GetInt (BanderasG[t]);
+						t++;
 					}
 				}
 			}
 		
-			for (int bm = 0; bm < ecanb.Length; bm++) {
-				for (int bn = 0; bn <D_cancion; bn++) {
-					for (int bo = 0; bo < _dificultad; bo++) {
+			for (int t = 0; t < ecanb.Length; t++) {
+				for (int x = 0; x <D_cancion; x++) {
+					for (int y = 0; y < _dificultad; y++) {
 												
-						Estrellas_Canciones_bateria [bn,bo] = PlayerPrefs.GetInt (ecanb[bm]);
-						bm++;
+						Estrellas_Canciones_bateria [x,y] = PlayerPrefs.GetInt (ecanb[t]);
+						t++;
 						
 					}
 				}
 			}
 		
-			for (int bp = 0; bp < scoreb.Length; bp++) {
-				for (int bq = 0; bq < P_cancion; bq++) {
-					for (int br = 0; br < dificultad; br++) {
+			for (int t = 0; t < scoreb.Length; t++) {
+				for (int x = 0; x < P_cancion; x++) {
+					for (int y = 0; y < dificultad; y++) {
 												
-						Score_Canciones_bateria [bq,br] = PlayerPrefs.GetInt (scoreb[bp]);
-						bp++;
+						Score_Canciones_bateria [x,y] = PlayerPrefs.GetInt (scoreb[t]);
+						t++;
 					}
 				}
 			}
 		
 			// This repeats the BanderasG load above, with the same result.
-			for (int bs = 0; bs < BanderasG.Length; bs++) {
-				for (int bt = 0; bt < 10; bt++) {
-					for (int bu = 0; bu < 3; bu++) {
+			for (int t = 0; t < BanderasG.Length; t++) {
+				for (int x = 0; x < 10; x++) {
+					for (int y = 0; y < 3; y++) {
 												
-						ApruebaCancionG[bt,bu]= PlayerPrefs.GetInt (BanderasG[bs]);
-						bs++;
+						ApruebaCancionG[x,y]= PlayerPrefs.GetInt (BanderasG[t]);
+						t++;
 					}
 				}
 			}
@@ -150,21 +150,21 @@ public class PlayerPref : MonoBehaviour {
 				}
 			}
 		}
-		for (int ad = 0; ad < scoreG.Length; ad++) {
-			for (int ao = 0; ao < P_cancion; ao++) {
-				for (int @as = 0; @as < dificultad; @as++) {
+		for (int t = 0; t < scoreG.Length; t++) {
+			for (int x = 0; x < P_cancion; x++) {
+				for (int y = 0; y < dificultad; y++) {
 					
-					PlayerPrefs.SetInt (scoreG[ad], Score_Canciones_guitarra[ao,@as]);
-					ad++;
+					PlayerPrefs.SetInt (scoreG[t], Score_Canciones_guitarra[x,y]);
+					t++;
 				}
 			}
 		}
-		for (int bj = 0; bj < BanderasG.Length; bj++) {
-			for (int bk = 0; bk < 10; bk++) {
-				for (int bl = 0; bl < 3; bl++) {
+		for (int t = 0; t < BanderasG.Length; t++) {
+			for (int x = 0; x < 10; x++) {
+				for (int y = 0; y < 3; y++) {
 					
-					PlayerPrefs.SetInt (BanderasG[bj], ApruebaCancionG[bk,bl]);
-					bj++;
+					PlayerPrefs.SetInt (BanderasG[t], ApruebaCancionG[x,y]);
+					t++;
 				}
 			}
 		}
@@ -172,32 +172,32 @@ public class PlayerPref : MonoBehaviour {
 		// GuardarIntentos and on quit.
 		PlayerPrefs.SetInt ("cesb", C_Estrellas_Bateria);
 	
-		for (int bm = 0; bm < ecanb.Length; bm++) {
-			for (int bn = 0; bn <D_cancion; bn++) {
-				for (int bo = 0; bo < _dificultad; bo++) {
+		for (int t = 0; t < ecanb.Length; t++) {
+			for (int x = 0; x <D_cancion; x++) {
+				for (int y = 0; y < _dificultad; y++) {
 					
-					PlayerPrefs.SetInt (ecanb[bm], Estrellas_Canciones_bateria[bn,bo]);
-					bm++;
+					PlayerPrefs.SetInt (ecanb[t], Estrellas_Canciones_bateria[x,y]);
+					t++;
 				}
 			}
 		}
 	
-		for (int bp = 0; bp < scoreb.Length; bp++) {
-			for (int bq = 0; bq < P_cancion; bq++) {
-				for (int br = 0; br < dificultad; br++) {
+		for (int t = 0; t < scoreb.Length; t++) {
+			for (int x = 0; x < P_cancion; x++) {
+				for (int y = 0; y < dificultad; y++) {
 					
-					PlayerPrefs.SetInt (scoreb[bp], Score_Canciones_bateria[bq,br]);
-					bp++;
+					PlayerPrefs.SetInt (scoreb[t], Score_Canciones_bateria[x,y]);
+					t++;
 				}
 			}
 		}
 
-		for (int bs = 0; bs < BanderasG.Length; bs++) {
-			for (int bt = 0; bt < 10; bt++) {
-				for (int bu = 0; bu < 3; bu++) {
+		for (int t = 0; t < BanderasG.Length; t++) {
+			for (int x = 0; x < 10; x++) {
+				for (int y = 0; y < 3; y++) {
 					
-					PlayerPrefs.SetInt (BanderasG[bs], ApruebaCancionG[bt,bu]);
-					bs++;
+					PlayerPrefs.SetInt (BanderasG[t], ApruebaCancionG[x,y]);
+					t++;
 				}
 			}
 		}
@@ -221,48 +221,48 @@ public class PlayerPref : MonoBehaviour {
 				}
 			}
 		}
-		for (int ad = 0; ad < scoreG.Length; ad++) {
-			for (int ao = 0; ao < P_cancion; ao++) {
-				for (int @as = 0; @as < dificultad; @as++) {
+		for (int t = 0; t < scoreG.Length; t++) {
+			for (int x = 0; x < P_cancion; x++) {
+				for (int y = 0; y < dificultad; y++) {
 					
-					PlayerPrefs.SetInt (scoreG[ad], Score_Canciones_guitarra[ao,@as]);
-					ad++;
+					PlayerPrefs.SetInt (scoreG[t], Score_Canciones_guitarra[x,y]);
+					t++;
 				}
 			}
 		}
-		for (int bj = 0; bj < BanderasG.Length; bj++) {
-			for (int bk = 0; bk < 10; bk++) {
-				for (int bl = 0; bl < 3; bl++) {
+		for (int t = 0; t < BanderasG.Length; t++) {
+			for (int x = 0; x < 10; x++) {
+				for (int y = 0; y < 3; y++) {
 					
-					PlayerPrefs.SetInt (BanderasG[bj], ApruebaCancionG[bk,bl]);
-					bj++;
+					PlayerPrefs.SetInt (BanderasG[t], ApruebaCancionG[x,y]);
+					t++;
 				}
 			}
 		}
-		for (int bm = 0; bm < ecanb.Length; bm++) {
-			for (int bn = 0; bn <D_cancion; bn++) {
-				for (int bo = 0; bo < _dificultad; bo++) {
+		for (int t = 0; t < ecanb.Length; t++) {
+			for (int x = 0; x <D_cancion; x++) {
+				for (int y = 0; y < _dificultad; y++) {
 					
-					PlayerPrefs.SetInt (ecanb[bm], Estrellas_Canciones_bateria[bn,bo]);
-					bm++;
+					PlayerPrefs.SetInt (ecanb[t], Estrellas_Canciones_bateria[x,y]);
+					t++;
 				}
 			}
 		}
-		for (int bp = 0; bp < scoreb.Length; bp++) {
-			for (int bq = 0; bq < P_cancion; bq++) {
-				for (int br = 0; br < dificultad; br++) {
+		for (int t = 0; t < scoreb.Length; t++) {
+			for (int x = 0; x < P_cancion; x++) {
+				for (int y = 0; y < dificultad; y++) {
 					
-					PlayerPrefs.SetInt (scoreb[bp], Score_Canciones_bateria[bq,br]);
-					bp++;
+					PlayerPrefs.SetInt (scoreb[t], Score_Canciones_bateria[x,y]);
+					t++;
 				}
 			}
 		}
-		for (int bs = 0; bs < BanderasG.Length; bs++) {
-			for (int bt = 0; bt < 10; bt++) {
-				for (int bu = 0; bu < 3; bu++) {
+		for (int t = 0; t < BanderasG.Length; t++) {
+			for (int x = 0; x < 10; x++) {
+				for (int y = 0; y < 3; y++) {
 					
-					PlayerPrefs.SetInt (BanderasG[bs], ApruebaCancionG[bt,bu]);
-					bs++;
+					PlayerPrefs.SetInt (BanderasG[t], ApruebaCancionG[x,y]);
+					t++;
 				}
 			}
 		}
