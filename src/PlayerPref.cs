@@ -87,8 +87,8 @@ public class PlayerPref : MonoBehaviour {
 		
 			// As above, each of the 30 cells of ApruebaCancionG takes its own key.
 			for (int t = 0; t < BanderasG.Length; t++) {
-				for (int x = 0; x < 10; x++) {
-					for (int y = 0; y < 3; y++) {
+				for (int x = 0; x < P_cancion; x++) {
+					for (int y = 0; y < dificultad; y++) {
 												
 						ApruebaCancionG[x,y]= PlayerPrefs.GetInt (BanderasG[t]);
 						t++;
@@ -119,8 +119,8 @@ public class PlayerPref : MonoBehaviour {
 		
 			// This repeats the BanderasG load above, with the same result.
 			for (int t = 0; t < BanderasG.Length; t++) {
-				for (int x = 0; x < 10; x++) {
-					for (int y = 0; y < 3; y++) {
+				for (int x = 0; x < P_cancion; x++) {
+					for (int y = 0; y < dificultad; y++) {
 												
 						ApruebaCancionG[x,y]= PlayerPrefs.GetInt (BanderasG[t]);
 						t++;
@@ -160,8 +160,8 @@ public class PlayerPref : MonoBehaviour {
 			}
 		}
 		for (int t = 0; t < BanderasG.Length; t++) {
-			for (int x = 0; x < 10; x++) {
-				for (int y = 0; y < 3; y++) {
+			for (int x = 0; x < P_cancion; x++) {
+				for (int y = 0; y < dificultad; y++) {
 					
 					PlayerPrefs.SetInt (BanderasG[t], ApruebaCancionG[x,y]);
 					t++;
@@ -193,8 +193,8 @@ public class PlayerPref : MonoBehaviour {
 		}
 
 		for (int t = 0; t < BanderasG.Length; t++) {
-			for (int x = 0; x < 10; x++) {
-				for (int y = 0; y < 3; y++) {
+			for (int x = 0; x < P_cancion; x++) {
+				for (int y = 0; y < dificultad; y++) {
 					
 					PlayerPrefs.SetInt (BanderasG[t], ApruebaCancionG[x,y]);
 					t++;
@@ -231,8 +231,8 @@ public class PlayerPref : MonoBehaviour {
 			}
 		}
 		for (int t = 0; t < BanderasG.Length; t++) {
-			for (int x = 0; x < 10; x++) {
-				for (int y = 0; y < 3; y++) {
+			for (int x = 0; x < P_cancion; x++) {
+				for (int y = 0; y < dificultad; y++) {
 					
 					PlayerPrefs.SetInt (BanderasG[t], ApruebaCancionG[x,y]);
 					t++;
@@ -258,8 +258,8 @@ public class PlayerPref : MonoBehaviour {
 			}
 		}
 		for (int t = 0; t < BanderasG.Length; t++) {
-			for (int x = 0; x < 10; x++) {
-				for (int y = 0; y < 3; y++) {
+			for (int x = 0; x < P_cancion; x++) {
+				for (int y = 0; y < dificultad; y++) {
 					
 					PlayerPrefs.SetInt (BanderasG[t], ApruebaCancionG[x,y]);
 					t++;
