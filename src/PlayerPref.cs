@@ -12,7 +12,7 @@ public class PlayerPref : MonoBehaviour {
 	public string[] ecanb = new string[90];
 	public string[] scoreb = new string[30];
 	public AudioClip otro;
-	public static AudioSource otro1;
+	public static AudioSource MusicaMenu;
 	public static string Modo;
 	public static string cancion;
 	public static int[,] Ncancion = new int [10,3];
@@ -42,9 +42,9 @@ public class PlayerPref : MonoBehaviour {
 		DontDestroyOnLoad (gameObject);
 	}
 	void Start(){
-			otro1 = GetComponent <AudioSource> ();
-			otro1.clip = otro; //Posiciona la cancion guardada al objeto con AudioSource
-			otro1.Play ();
+			MusicaMenu = GetComponent <AudioSource> ();
+			MusicaMenu.clip = otro; //Posiciona la cancion guardada al objeto con AudioSource
+			MusicaMenu.Play ();
 		
 		C_Estrellas_Guitarra = PlayerPrefs.GetInt("ces"); //Recupera la cantidad de estrellas guardadas en modo guitarra
 		C_Estrellas_Bateria = PlayerPrefs.GetInt("cesb");//Recupera la cantidad de estrellas guardadas en modo bateria
@@ -271,10 +271,10 @@ public class PlayerPref : MonoBehaviour {
 	public static void  Rep (){
 		
 		if (Seleccion_Cancion.Seleccionocancion) {//Si entra en una cancione detiene el audio back
-			otro1.enabled = false;
+			MusicaMenu.enabled = false;
 		}
 		if (Playcancion) {
-			otro1.Play(); //reproduce
+			MusicaMenu.Play(); //reproduce
 		}
 	}
 	

@@ -362,15 +362,15 @@ public class Seleccion_Cancion : MonoBehaviour
         Modo.SetActive(true);
         bt_back.SetActive(true);
         // The selection is reset only when the menu music is not already playing.
-        if (!PlayerPref.otro1.isPlaying)
+        if (!PlayerPref.MusicaMenu.isPlaying)
         {
 
             Seleccion("Cancion0");
             Seleccionocancion = false;
             PlayerPref.Playcancion = true;
 
-            PlayerPref.otro1.enabled = true;
-            PlayerPref.otro1.Play();
+            PlayerPref.MusicaMenu.enabled = true;
+            PlayerPref.MusicaMenu.Play();
             PlayerPref.Rep();
             // Seleccion enables Play, so it must be disabled after that call, not before.
             BotonPlay.interactable = false;
