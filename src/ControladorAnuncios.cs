@@ -18,7 +18,7 @@ public class ControladorAnuncios : MonoBehaviour {
 	RewardBasedVideoAd rewardBasedVideo;
 	public Button Watch;
 	public Text TXTWATCH;
-	EventHandler evebtos;
+	EventHandler eventos;
 	public int cIntentos;
 	public GameObject PanelWatch;
 	public GameObject PanelTanks;
@@ -471,22 +471,22 @@ public class ControladorAnuncios : MonoBehaviour {
 		
 	}
 	
-	public void HandleRewardBasedVideoFailedToLoad(object seder, System.EventArgs args) {
+	public void HandleRewardBasedVideoFailedToLoad(object sender, System.EventArgs args) {
 		
 	}
 	
-	public void HandleRewardBasedVideoOpened(object seder, System.EventArgs args) {
+	public void HandleRewardBasedVideoOpened(object sender, System.EventArgs args) {
 	}
 	
-	public void HandleRewardBasedVideoStarted(object seder, System.EventArgs args) {
+	public void HandleRewardBasedVideoStarted(object sender, System.EventArgs args) {
 		
 	}
 	
-	public void HandleRewardBasedVideoClosed(object seder, System.EventArgs args) {
+	public void HandleRewardBasedVideoClosed(object sender, System.EventArgs args) {
 		
 	}
 	
-	public void HandleRewardBasedVideoLeftApplication(object seder, System.EventArgs args) {
+	public void HandleRewardBasedVideoLeftApplication(object sender, System.EventArgs args) {
 		
 	}
 	
