@@ -45,7 +45,7 @@ public class Efect_Nota : MonoBehaviour {
 	
 		if (Barra.FuActivados==true) {
 
-			ExplosionSound();
+			ActivarFlamas();
 		}
 		
 		
@@ -80,7 +80,7 @@ public class Efect_Nota : MonoBehaviour {
 	}
 	
 
-	void ExplosionSound(){
+	void ActivarFlamas(){
 
 		// Starts only from a stopped system, so repeated frames do not restart it; the object
 		// named "Termino" never lights.

@@ -80,7 +80,7 @@ public class Velocidad : MonoBehaviour
         }
         if (Barra.FuActivados && Flamas != null )
         {
-            ExplosionSound();
+            ActivarFlamas();
         }
         else if(Flamas != null)
         {
@@ -98,7 +98,7 @@ public class Velocidad : MonoBehaviour
             rb.velocity = new Vector3(0, 0, -speed);
         }
     }
-    void ExplosionSound()
+    void ActivarFlamas()
     {
         if (Flamas != null)
         {
