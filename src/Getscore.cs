@@ -44,7 +44,6 @@ public class Getscore : MonoBehaviour
         // again at 2 s.
         Invoke("ApagarPart", 1);
 
-        Animation animation = SpriteAnimation.GetComponent<Animation>();
         Mastertiempo = 0;
         score = 50;
         Vida = GetComponent<Slider>();
