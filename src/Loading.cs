@@ -96,7 +96,7 @@ public class Loading : MonoBehaviour {
                 LoadingButton.interactable = true;
                 // Adding 0.1 fills the bar completely at the 0.9 cap: 0.1 + 0.9 = 1.0.
                 BGUI.fillAmount = 0.1f + ao.progress;
-                LoadingText.text = string.Empty + 100 + "%";
+                LoadingText.text = "100%";
                 Invoke("Iniciar", 3);
             }
             yield return null;
