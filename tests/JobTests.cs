@@ -6,11 +6,11 @@ using UnityStandardAssets.Cameras;
 using UnityStandardAssets.Utility;
 using Xunit;
 
-/// <summary>One test a job of shared/jobs.md, through the game's scripts as the start lays them out.</summary>
+/// <summary>One test for each thing the player does, through the game's scripts as the start lays them out.</summary>
 public class JobTests : GameTest
 {
     [Fact]
-    public void J01_IntroPlaysTheMovieThenOpensTheTitle()
+    public void IntroPlaysTheMovieThenOpensTheTitle()
     {
         Player.Boot();
         Do("wait 0.05");
@@ -19,7 +19,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J02_SavedProgressIsReadThroughTheKeyArrays()
+    public void SavedProgressIsReadThroughTheKeyArrays()
     {
         Seed(("Entrada", 1), ("Intent", 2), ("cesb", 5), ("ces", 7), ("ecang4", 1), ("scoreb4", 700), ("BanderasG1", 1));
         Player.Boot();
@@ -37,7 +37,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J03_TitleScreenButtons()
+    public void TitleScreenButtons()
     {
         Player.Boot();
         Do("wait 0.1", "tap Credits");
@@ -57,7 +57,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J04_ModeChoiceShowsTheSongList()
+    public void ModeChoiceShowsTheSongList()
     {
         ToMenu();
         Do("tap Drums", "wait 0.1");
@@ -73,7 +73,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J05_SongListShowsSavedScoresAndStars()
+    public void SongListShowsSavedScoresAndStars()
     {
         Seed(("Entrada", 1), ("Intent", 4), ("cesb", 3), ("ecanb0", 1), ("ecanb1", 1), ("ecanb2", 1), ("scoreb3", 1234));
         ToSongs("Guitar");
@@ -87,7 +87,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J06_TappingASongHighlightsAndPreviewsIt()
+    public void TappingASongHighlightsAndPreviewsIt()
     {
         ToSongs("Drums");
         Assert.False(Pressable("Next"));
@@ -102,7 +102,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J07_DifficultyPanelAndChoice()
+    public void DifficultyPanelAndChoice()
     {
         ToSongs("Guitar");
         Do("tap Cancion1", "tap Next");
@@ -122,7 +122,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J08_PlaySpendsAnAttemptOrOpensTheWatchPanel()
+    public void PlaySpendsAnAttemptOrOpensTheWatchPanel()
     {
         ChooseSong();
         Do("tap Play");
@@ -142,7 +142,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J09_LoadingScreenHoldsTheSongUntilContinue()
+    public void LoadingScreenHoldsTheSongUntilContinue()
     {
         ChooseSong();
         Do("tap Play", "wait 4.5");
@@ -157,7 +157,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J10_CountdownStartsNotesThenTracks()
+    public void CountdownStartsNotesThenTracks()
     {
         StartSong("Guitar", 1, "Dificil");
         Do("wait 1.5");
@@ -178,7 +178,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J11_LanePressGradesTheNoteInItsZone()
+    public void LanePressGradesTheNoteInItsZone()
     {
         StartSong();
         HitChart(0, 1);
@@ -197,7 +197,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J12_MissedNotesCostHealthUntilTheSongIsLost()
+    public void MissedNotesCostHealthUntilTheSongIsLost()
     {
         StartSong();
         HitChart(0, 1);
@@ -214,7 +214,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J13_HoldingALongNoteAddsPointsAndLightsItsLane()
+    public void HoldingALongNoteAddsPointsAndLightsItsLane()
     {
         StartSong("Guitar", 2, "Facil");
         HitChart();
@@ -232,7 +232,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J14_FullFireMeterPowersUpThenCoolsDown()
+    public void FullFireMeterPowersUpThenCoolsDown()
     {
         StartSong();
         Do("wait 0.05");
@@ -264,7 +264,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J15_EveryFiftyHitsInARowPlaysTheSplash()
+    public void EveryFiftyHitsInARowPlaysTheSplash()
     {
         StartSong();
         Do("wait 1.5");
@@ -276,7 +276,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J16_PauseStopsEverythingAndResumeCountsDownAgain()
+    public void PauseStopsEverythingAndResumeCountsDownAgain()
     {
         StartSong();
         HitChart(0, 3);
@@ -301,7 +301,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J17_ReachingTheEndWinsTheSong()
+    public void ReachingTheEndWinsTheSong()
     {
         WinSong();
         Assert.True(Said("ad: banner removed at Top"));
@@ -318,7 +318,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J18_ResultsGiveStarsAndAcceptSavesThem()
+    public void ResultsGiveStarsAndAcceptSavesThem()
     {
         WinSong("Drums", 2, "Dificil");
         Do("wait 12.4");
@@ -346,7 +346,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J19_LoseScreenRetriesOrReturns()
+    public void LoseScreenRetriesOrReturns()
     {
         StartSong();
         Do("wait 9");
@@ -368,7 +368,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J20_WatchingTheVideoRestoresAttempts()
+    public void WatchingTheVideoRestoresAttempts()
     {
         ChooseSong();
         PlayerPref.Intentos = 0;
@@ -397,7 +397,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J21_EachSceneHasItsBannerAndRemovesItOnLeaving()
+    public void EachSceneHasItsBannerAndRemovesItOnLeaving()
     {
         Player.Boot();
         Do("wait 0.1");
@@ -414,7 +414,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J22_EscapeOnTheSongMenuReturnsToTheTitle()
+    public void EscapeOnTheSongMenuReturnsToTheTitle()
     {
         ToMenu();
         var music = Obj("PlayerPref");
@@ -425,7 +425,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J23_CreatorKeysDropNotesOnTheirLanes()
+    public void CreatorKeysDropNotesOnTheirLanes()
     {
         StartSong();
         Do("wait 0.5", "key A", "key L");
@@ -436,7 +436,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J24_ProgressIsWrittenOnQuitAndReadOnTheNextStart()
+    public void ProgressIsWrittenOnQuitAndReadOnTheNextStart()
     {
         Player.Boot();
         Do("wait 0.1");
@@ -459,7 +459,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void J25_SceneEffectsRun()
+    public void SceneEffectsRun()
     {
         StartSong();
         Do("wait 0.5");
